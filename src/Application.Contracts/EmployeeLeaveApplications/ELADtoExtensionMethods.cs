@@ -1,0 +1,47 @@
+using System;
+using ZENVELIX.LeaveSvc.Restrictions;
+using ZENVELIX.TaskMgmtSvc.TaskApprovals;
+
+namespace ZENVELIX.LeaveSvc.EmployeeLeaveApplications;
+
+public static class ELADtoExtensionMethods
+{
+    public static void MapFromRestrictions(this EmployeeLeaveApplicationRestrictionsDto resolvedStaticRestrictionsDto, RestrictionDto restrictionDto)
+    {
+        if (restrictionDto == null)
+        {
+            resolvedStaticRestrictionsDto.InitializeDefaults();
+            return;
+        }
+        resolvedStaticRestrictionsDto.RestrictionId = restrictionDto.Id;
+        resolvedStaticRestrictionsDto.CountDayAs = restrictionDto.CountDayAs;
+        resolvedStaticRestrictionsDto.Sandwich = restrictionDto.Sandwich;
+        resolvedStaticRestrictionsDto.IsRejoiningConfirmationRequired = restrictionDto.IsRejoiningConfirmationRequired;
+        resolvedStaticRestrictionsDto.ExceedLeaveBalanceOption = restrictionDto.ExceedLeaveBalanceOption;
+
+
+        resolvedStaticRestrictionsDto.LeaveDurationsAllowed = restrictionDto.LeaveDurationsAllowed;
+        resolvedStaticRestrictionsDto.MinimumLeavePerApplication = restrictionDto.MinimumLeavePerApplication;
+        resolvedStaticRestrictionsDto.MaximumLeavePerApplication = restrictionDto.MaximumLeavePerApplication;
+        resolvedStaticRestrictionsDto.UploadFileIfLeaveExceeds = restrictionDto.UploadFileIfLeaveExceeds;
+        resolvedStaticRestrictionsDto.MaximumApplicationAllowed = restrictionDto.MaximumApplicationAllowed;
+        resolvedStaticRestrictionsDto.MinimumGapBetweenTwoApplication = restrictionDto.MinimumGapBetweenTwoApplication;
+        resolvedStaticRestrictionsDto.AllowedDateRange = new AllowedDateRangeDto
+        {
+            PastDateLimit = DateTime.Now,
+            FutureDateLimitLowerbound = DateTime.Now,
+            FutureDateLimitUpperbound = DateTime.Now
+        };
+
+    }
+
+    public static void InitializeDefaults(this EmployeeLeaveApplicationRestrictionsDto resolvedStaticRestrictionsDto)
+    {
+    }
+
+}
+
+public class ELATaskCreationDto
+{
+    public TaskApprovalInputDto TaskDto { get; set; }
+}

@@ -1,0 +1,8 @@
+using ZENVELIX.TaskMgmtSvc.Common;
+
+namespace ZENVELIX.LeaveSvc.EmployeeLeaveApplications;
+
+public class LeaveCreatedByDto
+{
+    public ActorObj CreatedBy { get; set; }
+}

@@ -1,0 +1,19 @@
+using Volo.Abp.Application;
+using Volo.Abp.Authorization;
+using Volo.Abp.FluentValidation;
+using Volo.Abp.Modularity;
+using Volo.Abp.ObjectExtending;
+using ZENVELIX.TaskMgmtSvc.Shared.Application.Contracts;
+
+namespace ZENVELIX.LeaveSvc;
+
+[DependsOn(
+    typeof(LeaveSvcDomainSharedModule),
+    typeof(AbpDddApplicationContractsModule),
+    typeof(AbpAuthorizationModule),    
+    typeof(AbpFluentValidationModule)
+)]    
+public class LeaveSvcApplicationContractsModule : AbpModule
+{
+
+}

@@ -1,0 +1,11 @@
+using FluentValidation;
+
+namespace ZENVELIX.LeaveSvc.Restrictions;
+public class CreateRestrictionDtoValidator : RestrictionDtoValidatorBase<CreateRestrictionDto>
+{
+    public CreateRestrictionDtoValidator()
+    {
+        AddCommonRules();
+    }
+
+}

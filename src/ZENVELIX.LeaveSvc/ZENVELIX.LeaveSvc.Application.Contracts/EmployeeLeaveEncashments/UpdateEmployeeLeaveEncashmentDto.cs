@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using ZENVELIX.Common.Objects.Shared;
+
+namespace ZENVELIX.LeaveSvc.EmployeeLeaveEncashments
+{
+    public class UpdateEmployeeLeaveEncashmentDto
+    {
+        public DateTime ApplicationDate { get; set; }
+        public DateTime EncashBalanceAsOn { get; set; }
+        public decimal EncashmentQuantity { get; set; }
+        public string? Remarks { get; set; }
+        public ICollection<FileAttachmentObject>? Documents { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZENVELIX.LeaveSvc.EmployeeLeaveApplications
+{
+    public class CreateApplicationDetailsForDayDto
+    {
+        public DateTime Date { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using ZENVELIX.LeaveSvc.Common;
+
+namespace ZENVELIX.LeaveSvc.LeavePaymentApplications
+{
+    public class SubmitLeaveEncashmentApplicationDto : LeaveEncashmentApplicationInputBaseDto
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+using ZENVELIX.Common.Enums.Shared;
+using ZENVELIX.LeaveSvc.Common.Validators;
+
+namespace ZENVELIX.LeaveSvc.EmployeeLeaveEncashments
+{
+    public class InPayrollReleaseDetailsInputDto
+    {
+        public TimePeriodEnum PayFrequency { get; set; }
+        public DateTime PeriodStartOn { get; set; }
+    }
+}

@@ -1,0 +1,32 @@
+using FluentValidation;
+
+namespace ZENVELIX.LeaveSvc.LeaveGrantEntitlements
+{
+    public class CarryForwardWithOverallLimitValidator : AbstractValidator<Common.CarryForwardWithOverallLimit>
+    {
+
+        public CarryForwardWithOverallLimitValidator()
+        {
+            RuleFor(x => x.Quantity)
+                .GreaterThanOrEqualTo(0)
+                .WithMessage("Quantity must be greater than or equal to 0.");
+
+            RuleFor(x => x.OverallLimit)
+                .GreaterThanOrEqualTo(0)
+                .WithMessage("OverallLimit must be greater than or equal to 0.");
+
+            RuleFor(x => x.UnitOrPercentage)
+                .IsInEnum().WithMessage("Invalid UnitOrPercentage value. Must be 1 (Unit) or 2 (Percentage).");
+
+            RuleFor(x => x.MaxLimit)
+               .NotNull()
+               .When(x => x.UnitOrPercentage == ZENVELIX.Common.Enums.Leave.UnitAndPercentEnum.Percentage)
+               .WithMessage("MaxLimit is required when UnitOrPercentage is Percentage.");
+
+            RuleFor(x => x.MaxLimit)
+                .GreaterThan(0)
+                .When(x => x.MaxLimit.HasValue)
+                .WithMessage("MaxLimit must be greater than 0 when defined.");
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using ZENVELIX.LeaveSvc.Common;
+using ZENVELIX.LeaveSvc.SharedDomainClassDtos;
+using ZENVELIX.Common.Objects.Shared;
+
+namespace ZENVELIX.LeaveSvc.Entitlements
+{
+    public class UpdateGrantEntitlementWithIdDto
+    {
+        public Guid Id { get; set; }
+
+        public Dictionary<string, NameProperty>? EntitlementName { get; set; }
+
+        public EffectiveAfterProperty? EffectiveAfter { get; set; }
+
+        public LeaveGrantProperty? LeaveGrant { get; set; }
+
+        public ResetPropertyDto? Reset { get; set; }
+
+        public LeaveEntitlementMoreOptionProperty? MoreOptions { get; set; }
+
+    }
+}

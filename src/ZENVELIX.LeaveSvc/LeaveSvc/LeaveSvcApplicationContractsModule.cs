@@ -2,8 +2,6 @@ using Volo.Abp.Application;
 using Volo.Abp.Authorization;
 using Volo.Abp.FluentValidation;
 using Volo.Abp.Modularity;
-using Volo.Abp.ObjectExtending;
-using ZENVELIX.TaskMgmtSvc.Shared.Application.Contracts;
 
 namespace ZENVELIX.LeaveSvc;
 

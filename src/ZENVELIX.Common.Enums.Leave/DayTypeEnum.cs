@@ -1,0 +1,8 @@
+namespace ZENVELIX.Common.Enums.Leave;
+
+public enum DayTypeEnum
+{
+    WorkingDay = 1,
+    Weekend = 2,
+    Holiday = 3
+}

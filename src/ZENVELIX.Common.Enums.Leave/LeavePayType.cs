@@ -1,0 +1,8 @@
+namespace ZENVELIX.Common.Enums.Leave;
+
+public enum LeavePayType
+{
+    Undefined = 0,
+    Paid = 1,
+    Unpaid = 2
+}

@@ -4,7 +4,6 @@ using ZENVELIX.Common.Enums.CompBenefit;
 using ZENVELIX.Common.Enums.Leave;
 using ZENVELIX.Common.Objects.Shared;
 using ZENVELIX.LeaveSvc.Leave;
-using ZENVELIX.LeaveSvc.LeaveGrantRequests;
 
 namespace ZENVELIX.LeaveSvc.EmployeeLeaveEncashments
 {

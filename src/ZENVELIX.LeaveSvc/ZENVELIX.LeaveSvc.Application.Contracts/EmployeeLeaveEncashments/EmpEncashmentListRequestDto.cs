@@ -36,7 +36,7 @@ namespace ZENVELIX.LeaveSvc.EmployeeLeaveEncashments
 
 
         [Description("Optional. Filter by approval status. Allowed values: 0 = NotApplicable, 1 = UnAssigned, 2 = Pending, 3 = Rejected, 4 = InProgress, 5 = PartiallyApproved, 6 = Approved, 7 = Cancelled, 8 = Withdraw.")]
-        public LeaveEncashmentApprovalStatusEnum? ApprovalStatus { get; set; }
+        public LeavePaymentApplicationApprovalStatusEnum? ApprovalStatus { get; set; }
 
 
         [Description("Optional. Filter by a list of employee placeholder IDs (e.g. all employees in a department). Returns records whose EmployeePlaceholderId is in this collection.")]

@@ -28,7 +28,7 @@ namespace ZENVELIX.LeaveSvc.LeavePaymentApplications
                 .WithErrorCode("LeaveSvc:Validation:NoOfDaysApplied");
 
             RuleFor(x => x.UnitOfLeave)
-                .NotEqual(LeaveUnit.Unspecified)
+                .NotEqual(LeaveUnit.Undefined)
                 .WithMessage(localizer["LeaveSvc:Validation:UnitOfLeaveMustBeDaysOrHours"])
                 .WithErrorCode("LeaveSvc:Validation:UnitOfLeaveMustBeDaysOrHours")
                 .Must(unit => unit == LeaveUnit.Day || unit == LeaveUnit.Hour)

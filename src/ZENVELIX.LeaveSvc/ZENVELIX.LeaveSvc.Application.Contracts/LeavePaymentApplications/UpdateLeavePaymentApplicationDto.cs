@@ -9,7 +9,7 @@ namespace ZENVELIX.LeaveSvc.LeavePaymentApplications
         public DateTime? ApplicationDate { get; set; }
         public decimal NoOfDaysApplied { get; set; }
         public LeaveUnit UnitOfLeave { get; set; }
-        public ICollection<LeavePaymentAttachmentInfo> Attachments { get; set; }
+        public ICollection<DocumentInfo> Attachments { get; set; }
         public string? ApplicationRemarks { get; set; }
     }
 }

@@ -11,6 +11,7 @@ namespace ZENVELIX.LeaveSvc.LeavePaymentApplications
             IStringLocalizer<LeaveSvcResource> localizer)
         {
             RuleFor(x => x.ApplicationDate)
+                .Cascade(CascadeMode.Stop)
                 .NotNull()
                 .WithMessage(localizer["LeaveSvc:00219"])
                 .WithErrorCode("LeaveSvc:00219")

@@ -9,6 +9,7 @@ using ZENVELIX.Common.Enums.Leave;
 using ZENVELIX.LeaveSvc.Common;
 using ZENVELIX.LeaveSvc.Leave;
 using ZENVELIX.LeaveSvc.Localization;
+using ZENVELIX.TaskMgmtSvc.Common;
 
 namespace ZENVELIX.LeaveSvc.LeavePaymentApplications;
 
@@ -50,7 +51,7 @@ public class CreateLeavePaymentApplicationDto
     public DateTime? ApplicationDate { get; set; }
     public decimal NoOfDaysApplied { get; set; }
     public LeaveUnit UnitOfLeave { get; set; }
-    public ICollection<LeavePaymentAttachmentInfo> Attachments { get; set; }
+    public ICollection<DocumentInfo> Attachments { get; set; }
     public string ApplicationRemarks { get; set; }
 }
 
@@ -58,7 +59,7 @@ public class AmendLeavePaymentApplicationDto
 {
     public DateTime ApplicationDate { get; set; }
     public decimal NoOfDaysApplied { get; set; }
-    public LeaveUnit UnitOfLeave { get; set; } = LeaveUnit.Days;
+    public LeaveUnit UnitOfLeave { get; set; } = LeaveUnit.Day;
     public ICollection<DocumentInfo> Attachments { get; set; }
     public string ApplicationRemarks { get; set; }
 }
@@ -84,10 +85,10 @@ public class AmendLeavePaymentApplicationDtoValidator : AbstractValidator<AmendL
             .WithErrorCode("LeaveSvc:Validation:NoOfDaysApplied");
 
         RuleFor(x => x.UnitOfLeave)
-            .NotEqual(LeaveUnit.NotApplicable)
+            .NotEqual(LeaveUnit.Undefined)
             .WithMessage(localizer["LeaveSvc:Validation:UnitOfLeaveMustBeDaysOrHours"])
             .WithErrorCode("LeaveSvc:Validation:UnitOfLeaveMustBeDaysOrHours")
-            .Must(unit => unit == LeaveUnit.Days || unit == LeaveUnit.Hours)
+            .Must(unit => unit == LeaveUnit.Day || unit == LeaveUnit.Hour)
             .WithMessage(localizer["LeaveSvc:Validation:UnitOfLeaveMustBeDaysOrHours"])
             .WithErrorCode("LeaveSvc:Validation:UnitOfLeaveMustBeDaysOrHours");
     }

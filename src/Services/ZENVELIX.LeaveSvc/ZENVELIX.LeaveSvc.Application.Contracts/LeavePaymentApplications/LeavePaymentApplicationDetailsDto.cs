@@ -55,17 +55,17 @@ public class LeavePaymentApplicationDetailsDto
     public Dictionary<string, string> EmployeeName { get; set; }
     public GenderEnum Gender { get; set; }
     public string EmployeeEmail { get; set; }
-    public IdNameMultilingualDict Department { get; set; }
-    public IdNameMultilingualDict Designation { get; set; }
-    public IdNameMultilingualDict WorkLocation { get; set; }
+    public IdNameDictObj Department { get; set; }
+    public IdNameDictObj Designation { get; set; }
+    public IdNameDictObj WorkLocation { get; set; }
     public NationalitObj Nationality { get; set; }
-    public IdNameMultilingualDict HRPartner { get; set; }
-    public IdNameMultilingualDict ReportingTo { get; set; }
+    public IdNameDictObj HRPartner { get; set; }
+    public IdNameDictObj ReportingTo { get; set; }
 
     // Application Details
     public string ApplicationRemarks { get; set; }
     public DateTime ApprovedOn { get; set; }
-    public ICollection<LeavePaymentAttachmentInfo> Attachments { get; set; }
+    public ICollection<DocumentInfo> Attachments { get; set; }
 
     // Processing Status
     public ZENVELIX.TaskMgmtSvc.Common.ProcessingModeEnum ProcessingMode { get; set; }

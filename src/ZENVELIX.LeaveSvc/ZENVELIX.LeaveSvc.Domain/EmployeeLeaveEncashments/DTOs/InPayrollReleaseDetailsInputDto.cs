@@ -1,6 +1,5 @@
 using System;
 using ZENVELIX.Common.Enums.Shared;
-using ZENVELIX.LeaveSvc.Common.Validators;
 
 namespace ZENVELIX.LeaveSvc.EmployeeLeaveEncashments
 {

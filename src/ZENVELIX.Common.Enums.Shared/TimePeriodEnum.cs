@@ -1,0 +1,5 @@
+namespace ZENVELIX.Common.Enums.Shared;
+
+public enum TimePeriodEnum
+{
+}

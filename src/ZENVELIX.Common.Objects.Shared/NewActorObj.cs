@@ -1,0 +1,5 @@
+namespace ZENVELIX.Common.Objects.Shared;
+
+public class NewActorObj
+{
+}

@@ -1,0 +1,5 @@
+namespace ZENVELIX.LeaveSvc.Leave;
+
+public enum LeavePaymentTypeEnum
+{
+}

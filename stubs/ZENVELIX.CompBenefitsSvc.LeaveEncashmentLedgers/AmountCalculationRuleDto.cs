@@ -1,0 +1,6 @@
+// Stand-in for the compensation and benefits service's ZENVELIX.CompBenefitsSvc.LeaveEncashmentLedgers.AmountCalculationRuleDto.
+namespace ZENVELIX.CompBenefitsSvc.LeaveEncashmentLedgers;
+
+public class AmountCalculationRuleDto
+{
+}

@@ -78,8 +78,8 @@ namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers
         /// </summary>
         public int ApplicationVersion { get; set; } = 2;
 
-        public LeaveApplicationApprovalsStatusEnum ApplicationApprovalStatusAtPosting { get; set; }
-            = LeaveApplicationApprovalsStatusEnum.Approved;
+        public LeaveApplicationApprovalStatusEnum ApplicationApprovalStatusAtPosting { get; set; }
+            = LeaveApplicationApprovalStatusEnum.Approved;
 
         /// <summary>
         /// Snapshot of the ledger's available balance BEFORE this

@@ -49,7 +49,7 @@ public sealed class PostLeaveApplicationDebitRequestDto
     public decimal? ConfiguredNegativeLimit { get; set; }
     public decimal ShortfallUnits { get; set; }
     public LeaveUnit PostingUnit { get; set; } = LeaveUnit.Day;
-    public LeaveApplicationApprovalsStatusEnum ApplicationApprovalStatusAtPosting { get; set; } = LeaveApplicationApprovalsStatusEnum.Approved;
+    public LeaveApplicationApprovalStatusEnum ApplicationApprovalStatusAtPosting { get; set; } = LeaveApplicationApprovalStatusEnum.Approved;
     public DaySessionTypeEnum DaySessionType { get; set; } = DaySessionTypeEnum.FullDay;
     public Guid? ApprovalTaskId { get; set; }
     public string? WorkflowInstanceId { get; set; }
@@ -96,7 +96,7 @@ public sealed class PostLeaveApplicationReversalRequestDto
     public Guid OriginalJournalId { get; set; }
     public AccrualLeaveLedgerTransactionType ReversalTransactionType { get; set; }
     public LeaveApplicationReversalScopeEnum ReversalScope { get; set; } = LeaveApplicationReversalScopeEnum.FullApp;
-    public LeaveApplicationApprovalsStatusEnum ApplicationApprovalStatusAtPosting { get; set; }
+    public LeaveApplicationApprovalStatusEnum ApplicationApprovalStatusAtPosting { get; set; }
     public LeaveApplicationLedgerReversalReasonEnum ReversalReason { get; set; }
     public DateTime ReversalEventDate { get; set; }
     public int ApplicationVersion { get; set; } = 1;
@@ -116,7 +116,7 @@ public sealed class PostLeaveApplicationReversalByAppIdRequestDto
     public Guid LeaveApplicationId { get; set; }
     public AccrualLeaveLedgerTransactionType ReversalTransactionType { get; set; }
     public LeaveApplicationReversalScopeEnum ReversalScope { get; set; } = LeaveApplicationReversalScopeEnum.FullApp;
-    public LeaveApplicationApprovalsStatusEnum ApplicationApprovalStatusAtPosting { get; set; }
+    public LeaveApplicationApprovalStatusEnum ApplicationApprovalStatusAtPosting { get; set; }
     public LeaveApplicationLedgerReversalReasonEnum ReversalReason { get; set; }
     public DateTime ReversalEventDate { get; set; }
     public string WorkflowActionId { get; set; }
@@ -133,6 +133,6 @@ public sealed class UpdateLeaveApplicationApprovalStatusRequestDto
     public Guid EmployeeId { get; set; }
     public Guid LedgerId { get; set; }
     public Guid LeaveApplicationId { get; set; }
-    public LeaveApplicationApprovalsStatusEnum NewApprovalStatus { get; set; }
+    public LeaveApplicationApprovalStatusEnum NewApprovalStatus { get; set; }
     public string NewLockType { get; set; } = "Approved";
 }

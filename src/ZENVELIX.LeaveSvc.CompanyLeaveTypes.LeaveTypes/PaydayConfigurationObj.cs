@@ -1,0 +1,5 @@
+namespace ZENVELIX.LeaveSvc.CompanyLeaveTypes.LeaveTypes;
+
+public class PaydayConfigurationObj
+{
+}

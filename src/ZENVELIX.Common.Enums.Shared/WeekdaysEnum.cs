@@ -1,0 +1,13 @@
+namespace ZENVELIX.Common.Enums.Shared;
+
+public enum WeekdaysEnum
+{
+    Undefined = 0,
+    Monday = 1,
+    Tuesday = 2,
+    Wednesday = 3,
+    Thursday = 4,
+    Friday = 5,
+    Saturday = 6,
+    Sunday = 7
+}

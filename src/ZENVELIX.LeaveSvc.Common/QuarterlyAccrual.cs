@@ -1,0 +1,10 @@
+using ZENVELIX.Common.Enums.Leave;
+
+namespace ZENVELIX.LeaveSvc.Common;
+
+/// <summary>A quarterly accrual: the quantity credited and the day it is credited on.</summary>
+public class QuarterlyAccrual
+{
+    public DatesAndPolicyEnum AccrualOn { get; set; }
+    public decimal Quantity { get; set; }
+}

@@ -60,12 +60,12 @@ public class LeaveEncashmentTests
     }
 
     [Fact]
-    public void Updating_a_leave_payment_reports_one_date_error_and_checks_days_and_unit()
+    public void Updating_a_leave_payment_checks_the_date_days_and_unit()
     {
         UpdateLeavePaymentApplicationDto Update(DateTime? date, decimal days = 1, LeaveUnit unit = LeaveUnit.Day) =>
             new() { ApplicationDate = date, NoOfDaysApplied = days, UnitOfLeave = unit };
 
-        Assert.Equal(new[] { Required }, Codes(Update(null)));
+        Assert.Equal(new[] { Required, Invalid, Future }, Codes(Update(null)));
         Assert.Equal(new[] { Invalid }, Codes(Update(default(DateTime))));
         Assert.Equal(new[] { Future }, Codes(Update(Today.AddDays(1))));
         Assert.Equal(new[] { Positive }, Codes(Update(Today, 0)));

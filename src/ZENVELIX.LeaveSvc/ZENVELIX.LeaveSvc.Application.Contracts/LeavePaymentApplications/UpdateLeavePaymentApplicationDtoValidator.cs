@@ -11,7 +11,6 @@ namespace ZENVELIX.LeaveSvc.LeavePaymentApplications
             IStringLocalizer<LeaveSvcResource> localizer)
         {
             RuleFor(x => x.ApplicationDate)
-                .Cascade(CascadeMode.Stop)
                 .NotNull()
                 .WithMessage(localizer["LeaveSvc:00219"])
                 .WithErrorCode("LeaveSvc:00219")

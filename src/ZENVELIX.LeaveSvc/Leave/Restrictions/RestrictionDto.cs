@@ -3,7 +3,6 @@ using System.Linq;
 using ZENVELIX.Common.Enums.Leave;
 using ZENVELIX.LeaveSvc.Common;
 using ZENVELIX.LeaveSvc.Common.Restrictions;
-using ZENVELIX.LeaveSvc.SharedDomainClassDtos;
 
 namespace ZENVELIX.LeaveSvc.Restrictions;
 

@@ -4,8 +4,6 @@ using Volo.Abp.Application.Services;
 using ZENVELIX.Common.Enums.Leave;
 using ZENVELIX.LeaveSvc.Common;
 using ZENVELIX.LeaveSvc.Common.Restrictions;
-using ZENVELIX.LeaveSvc.Employees;
-using ZENVELIX.LeaveSvc.Reasons;
 
 namespace ZENVELIX.LeaveSvc.Restrictions
 {

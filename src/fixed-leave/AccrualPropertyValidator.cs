@@ -26,7 +26,7 @@ public class AccrualPropertyValidator : AbstractValidator<AccrualProperty>
         {
             AccrualTypeEnum.OneTime => accrual.AccrualDetails.OneTimeAccrual != null,
             AccrualTypeEnum.Weekly => accrual.AccrualDetails.WeeklyAccrual != null,
-            AccrualTypeEnum.Biweekly => accrual.AccrualDetails.BiWeeklyAccrual != null,
+            AccrualTypeEnum.BiWeekly => accrual.AccrualDetails.BiWeeklyAccrual != null,
             AccrualTypeEnum.Monthly => accrual.AccrualDetails.MonthlyAccrual != null,
             AccrualTypeEnum.Quarterly => accrual.AccrualDetails.QuarterlyAccrual != null,
             AccrualTypeEnum.HalfYearly => accrual.AccrualDetails.HalfYearlyAccrual != null,

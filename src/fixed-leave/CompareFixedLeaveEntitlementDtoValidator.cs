@@ -1,4 +1,3 @@
-using ZENVELIX.Common.Enums.Common;
 using ZENVELIX.Common.Enums.Leave;
 using FluentValidation;
 

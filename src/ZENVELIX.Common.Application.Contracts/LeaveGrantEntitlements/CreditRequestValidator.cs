@@ -11,7 +11,7 @@ namespace ZENVELIX.LeaveSvc.LeaveGrantEntitlements
         /// <summary>
         /// Constructor for validating <see cref="DurationsLimit"/> when the node is attached.
         /// </summary>
-        public CreditRequestValidator(string nodeName)
+        public CreditRequestValidator(string nodeName = nameof(DurationsLimit))
         {
             // When IsAllowed is true, Limit must be >= 0
             RuleFor(x => x.Limit)

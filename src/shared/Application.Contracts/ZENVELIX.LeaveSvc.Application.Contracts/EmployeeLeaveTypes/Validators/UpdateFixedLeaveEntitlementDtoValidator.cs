@@ -9,14 +9,14 @@ using ZENVELIX.LeaveSvc.FixedLeaveEntitlements;
 namespace ZENVELIX.LeaveSvc.FixedLeaveEntitlements
 {
     public class UpdateFixedLeaveEntitlementDtoValidator
-        : AbstractValidator<CompareFixedLeaveEntitlementDto>
+        : AbstractValidator<UpdateFixedLeaveEntitlementDto>
     {
 		public UpdateFixedLeaveEntitlementDtoValidator()
 		{
 			// EffectiveAfter
 			RuleFor(x => x.EffectiveAfter.EffectiveFrom)
 				 .Must(x => x == EntitlementEffectiveFromEnum.DateOfJoining
-						 || x == EntitlementEffectiveFromEnum.DateOfConfirm)
+						 || x == EntitlementEffectiveFromEnum.DateOfConfirmation)
 				 .When(x => x.EffectiveAfter != null)
 				 .WithMessage("EffectiveFrom must be 1 (DOJ) or 2 (DOC)."); // This allows null values to bypass the check
 

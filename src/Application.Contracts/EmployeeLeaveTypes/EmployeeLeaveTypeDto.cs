@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Volo.Abp.Application.Dtos;
 using ZENVELIX.Common.Enums.Leave;
-using ZENVELIX.LeaveSvc.Applicables;
 using ZENVELIX.LeaveSvc.CompanyLeaveTypes.LeaveTypes;
 using ZENVELIX.LeaveSvc.Common;
 using ZENVELIX.LeaveSvc.EmployeeLeaveExperienceEntitlements;

@@ -3,8 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using Volo.Abp.Application.Dtos;
 using ZENVELIX.LeaveSvc.CompanyLeaveTypes.LeaveTypes.GrantLeaveEntitlement;
 using ZENVELIX.LeaveSvc.Common;
-using ZENVELIX.LeaveSvc.Leave.EmployeeLeaveApplications;
-using ZENVELIX.LeaveSvc.Leave.EmployeeLeaves;
 
 namespace ZENVELIX.LeaveSvc.EmployeeLeaveGrantEntitlements
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Volo.Abp.Application.Services;
-using ZENVELIX.LeaveSvc.Applicables;
 
 namespace ZENVELIX.LeaveSvc.EmployeeLeaveTypes;
 

@@ -18,6 +18,9 @@ public static class ELADtoExtensionMethods
         resolvedStaticRestrictionsDto.Sandwich = restrictionDto.Sandwich;
         resolvedStaticRestrictionsDto.IsRejoiningConfirmationRequired = restrictionDto.IsRejoiningConfirmationRequired;
         resolvedStaticRestrictionsDto.ExceedLeaveBalanceOption = restrictionDto.ExceedLeaveBalanceOption;
+        resolvedStaticRestrictionsDto.AnnualVacationRuleKSA = restrictionDto.AnnualVacationRuleKSA;
+        resolvedStaticRestrictionsDto.PastDateRule = restrictionDto.PastDateRule;
+        resolvedStaticRestrictionsDto.FutureDateRules = restrictionDto.FutureDateRules;
 
 
         resolvedStaticRestrictionsDto.LeaveDurationsAllowed = restrictionDto.LeaveDurationsAllowed;

@@ -4,6 +4,7 @@ using Volo.Abp.Application.Dtos;
 using ZENVELIX.Common.Enums.Leave;
 using ZENVELIX.Common.Objects.Shared;
 using ZENVELIX.LeaveSvc.Common;
+using ZENVELIX.TaskMgmtSvc.Common;
 
 namespace ZENVELIX.LeaveSvc.EmployeeLeaveApplications;
 

@@ -9,6 +9,7 @@ using ZENVELIX.LeaveSvc.Common.Restrictions;
 using ZENVELIX.LeaveSvc.Leave;
 using ZENVELIX.LeaveSvc.LeaveGrantRequests;
 using ZENVELIX.LeaveSvc.LeaveTypes;
+using ZENVELIX.TaskMgmtSvc.Common;
 using ZENVELIX.TaskMgmtSvc.TaskApprovals;
 using AccrualUtilizationDetails = ZENVELIX.Common.Objects.Shared.AccrualUtilizationDetails;
 using AnnualVacationKSADetailsObj = ZENVELIX.LeaveSvc.Common.EmployeeLeaveApplications.AnnualVacationKSADetailsObj;
@@ -19,7 +20,7 @@ using DocumentInfo = ZENVELIX.LeaveSvc.Common.DocumentInfo;
 
 namespace ZENVELIX.LeaveSvc.EmployeeLeaveApplications;
 
-public class EmployeeLeaveApplicationDto : FullAuditedEntityDto
+public class EmployeeLeaveApplicationDto : FullAuditedEntityDto<Guid>
 {
     public Guid Id { get; set; }
     public Guid CompanyId { get; set; }

@@ -1,5 +1,4 @@
 using ZENVELIX.LeaveSvc.Leave;
-using static ZENVELIX.LeaveSvc.Common.Constants.ModuleConst;
 using ZENVELIX.LeaveSvc.Common;
 using System.Collections.Generic;
 

@@ -56,16 +56,16 @@ public class CreateEmployeeGrantLeaveApplicationDtoValidator : AbstractValidator
         RuleFor(x => x.LeaveDetails).NotNull().WithMessage(localizer["LeaveSvc:00214"]).WithErrorCode("LeaveSvc:00214");
         RuleFor(x => x.LeaveDetails).NotNull().WithMessage(localizer["LeaveSvc:00214"]).WithErrorCode("LeaveSvc:00214");
         RuleFor(x => x.LeaveDetails.unitOfLeave)
-           .NotEqual(LeaveUnit.notFound)
+           .NotEqual(LeaveUnit.Undefined)
            .When(x => x.LeaveDetails != null)
            .WithMessage(localizer["LeaveSvc:00217"]).WithErrorCode("LeaveSvc:00217");
         RuleFor(x => x.LeaveDetails.DayLeaveDetails)
            .NotEmpty()
-           .When(x => x.LeaveDetails != null && x.LeaveDetails.unitOfLeave == LeaveUnit.day)
+           .When(x => x.LeaveDetails != null && x.LeaveDetails.unitOfLeave == LeaveUnit.Day)
            .WithMessage(localizer["LeaveSvc:00215"]).WithErrorCode("LeaveSvc:00215");
         RuleFor(x => x.LeaveDetails.HourlyLeaveDetails)
             .NotNull()
-            .When(x => x.LeaveDetails != null && x.LeaveDetails.unitOfLeave == LeaveUnit.hour)
+            .When(x => x.LeaveDetails != null && x.LeaveDetails.unitOfLeave == LeaveUnit.Hour)
             .WithMessage(localizer["LeaveSvc:00216"]).WithErrorCode("LeaveSvc:00216");
 
         RuleFor(x => x.ApplicationDate)

@@ -28,12 +28,12 @@ namespace ZENVELIX.LeaveSvc.EmployeeLeaveApplications
             .WithMessage(localizer["LeaveSvc:00204"]).WithErrorCode("LeaveSvc:00204");
 
             RuleFor(x => x.LeaveDetails).NotNull().WithMessage(localizer["LeaveSvc:00214"]).WithErrorCode("LeaveSvc:00214");
-            RuleFor(x => x.LeaveDetails.unitOfLeave).NotEqual(LeaveUnit.NotSelected).When(x => x.LeaveDetails != null).WithMessage(localizer["LeaveSvc:00217"]).WithErrorCode("LeaveSvc:00217");
+            RuleFor(x => x.LeaveDetails.unitOfLeave).NotEqual(LeaveUnit.Undefined).When(x => x.LeaveDetails != null).WithMessage(localizer["LeaveSvc:00217"]).WithErrorCode("LeaveSvc:00217");
 
             RuleFor(x => x.LeaveDetails.DayLeaveDetails)
-            .NotEmpty().When(x => x.LeaveDetails != null && x.LeaveDetails.unitOfLeave == LeaveUnit.Days).WithMessage(localizer["LeaveSvc:00215"]).WithErrorCode("LeaveSvc:00215");
+            .NotEmpty().When(x => x.LeaveDetails != null && x.LeaveDetails.unitOfLeave == LeaveUnit.Day).WithMessage(localizer["LeaveSvc:00215"]).WithErrorCode("LeaveSvc:00215");
 
-            RuleFor(x => x.LeaveDetails.HourlyLeaveDetails).NotNull().When(x => x.LeaveDetails != null && x.LeaveDetails.unitOfLeave == LeaveUnit.Hours).WithMessage(localizer["LeaveSvc:00216"]).WithErrorCode("LeaveSvc:00216");
+            RuleFor(x => x.LeaveDetails.HourlyLeaveDetails).NotNull().When(x => x.LeaveDetails != null && x.LeaveDetails.unitOfLeave == LeaveUnit.Hour).WithMessage(localizer["LeaveSvc:00216"]).WithErrorCode("LeaveSvc:00216");
 
             RuleFor(x => x.ApplicationDate)
                 .NotNull().WithMessage(localizer["LeaveSvc:00219"]).WithErrorCode("LeaveSvc:00219")
@@ -61,7 +61,7 @@ namespace ZENVELIX.LeaveSvc.EmployeeLeaveApplications
 
                 RuleFor(x => x.AdvancePay.EndDate)
                     .Must((dto, endDate) => endDate.Date >= dto.LeavePeriod.StartDate.Date
-                                         && endDate.Date <= dto.LeavePeriod.EndDate.Date)
+                                         && endDate.Date <= dto.LeavePeriod.EndDate?.Date)
                     .WithMessage(localizer["LeaveSvc:ERR_ELA_100008"])
                     .WithErrorCode("LeaveSvc:ERR_ELA_100008");
             });

@@ -3,7 +3,6 @@ using ZENVELIX.Common.Enums.Leave;
 using ZENVELIX.LeaveSvc.Common;
 using ZENVELIX.LeaveSvc.Leave;
 using static ZENVELIX.LeaveSvc.LeaveSvcConsts;
-using MassTransit;
 
 namespace ZENVELIX.LeaveSvc.EmployeeLeaveApplications
 {

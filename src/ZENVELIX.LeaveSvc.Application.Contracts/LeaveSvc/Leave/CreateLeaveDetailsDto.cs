@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using ZENVELIX.Common.Enums.Leave;
 using ZENVELIX.LeaveSvc.LeaveTypes;
-using ZENVELIX.Shared.Dtos.Enum;
 using static ZENVELIX.LeaveSvc.LeaveSvcConsts;
 
 namespace ZENVELIX.LeaveSvc.EmployeeLeaveApplications

@@ -4,7 +4,6 @@ using ZENVELIX.Common.Enums.Leave;
 using ZENVELIX.Common.Objects.Shared;
 using Volo.Abp.Application.Dtos;
 using ZENVELIX.LeaveSvc.Common;
-using ZENVELIX.LeaveSvc.LeaveGrantEntitlements;
 
 namespace ZENVELIX.LeaveSvc.LeaveGrantRequests;
 

@@ -4,8 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using ZENVELIX.Common.Objects.Shared;
 using ZENVELIX.LeaveSvc.CompanyLeaveTypes;
 using Microsoft.AspNetCore.Mvc.ModelBinding.Validation;
-using ZENVELIX.LeaveSvc.Leave.EmployeeLeaveApplications;
-using ZENVELIX.LeaveSvc.WorkingPeriods;
 using ZENVELIX.LeaveSvc.Common;
 using ZENVELIX.LeaveSvc.Common.EmployeeLeaveApplications;
 

@@ -1,0 +1,6 @@
+namespace ZENVELIX.Common.Enums.Shared;
+
+/// <summary>The application service a message comes from.</summary>
+public enum AppServiceEnum
+{
+}

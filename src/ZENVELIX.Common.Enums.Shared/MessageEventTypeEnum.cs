@@ -1,0 +1,6 @@
+namespace ZENVELIX.Common.Enums.Shared;
+
+/// <summary>The event a message reports.</summary>
+public enum MessageEventTypeEnum
+{
+}

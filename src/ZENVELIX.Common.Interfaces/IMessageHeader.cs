@@ -1,0 +1,6 @@
+namespace ZENVELIX.Common.Interfaces;
+
+/// <summary>A message published on the bus, with its header.</summary>
+public interface IMessageHeader
+{
+}

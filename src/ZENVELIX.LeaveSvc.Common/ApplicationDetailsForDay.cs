@@ -1,0 +1,6 @@
+namespace ZENVELIX.LeaveSvc.Common;
+
+/// <summary>One day of a leave application.</summary>
+public class ApplicationDetailsForDay
+{
+}

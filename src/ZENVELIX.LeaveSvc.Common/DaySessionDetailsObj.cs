@@ -1,0 +1,6 @@
+namespace ZENVELIX.LeaveSvc.Common;
+
+/// <summary>The sessions of a leave day.</summary>
+public class DaySessionDetailsObj
+{
+}

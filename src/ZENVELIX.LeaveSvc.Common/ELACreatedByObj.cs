@@ -1,0 +1,6 @@
+namespace ZENVELIX.LeaveSvc.Common;
+
+/// <summary>Who created a leave application.</summary>
+public class ELACreatedByObj
+{
+}

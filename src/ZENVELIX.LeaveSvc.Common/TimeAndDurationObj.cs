@@ -1,0 +1,6 @@
+namespace ZENVELIX.LeaveSvc.Common;
+
+/// <summary>An hourly leave given as a start time and a duration.</summary>
+public class TimeAndDurationObj
+{
+}

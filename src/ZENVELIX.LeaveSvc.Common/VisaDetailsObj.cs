@@ -1,0 +1,6 @@
+namespace ZENVELIX.LeaveSvc.Common;
+
+/// <summary>The visa details of a visa request.</summary>
+public class VisaDetailsObj
+{
+}

@@ -1,0 +1,6 @@
+namespace ZENVELIX.LeaveSvc.Leave;
+
+/// <summary>Why a leave application was deleted.</summary>
+public enum LeaveApplicationDeletionReasonEnum
+{
+}

@@ -1,0 +1,6 @@
+namespace ZENVELIX.LeaveSvc.Leave;
+
+/// <summary>Approval status of a leave resumption.</summary>
+public enum LeaveResumptionApprovalStatusEnum
+{
+}

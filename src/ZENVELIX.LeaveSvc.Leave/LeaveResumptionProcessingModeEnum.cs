@@ -1,0 +1,6 @@
+namespace ZENVELIX.LeaveSvc.Leave;
+
+/// <summary>How a leave resumption is processed.</summary>
+public enum LeaveResumptionProcessingModeEnum
+{
+}

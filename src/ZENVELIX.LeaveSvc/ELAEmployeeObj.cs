@@ -1,0 +1,6 @@
+namespace ZENVELIX.LeaveSvc;
+
+/// <summary>The employee who created a leave application.</summary>
+public class ELAEmployeeObj
+{
+}

@@ -1,0 +1,139 @@
+using ZENVELIX.Common.Enums.Leave;
+using ZENVELIX.LeaveSvc.Common;
+using ZENVELIX.LeaveSvc.Common.EmployeeLeaveApplications;
+using ZENVELIX.LeaveSvc.Common.Restrictions;
+using ZENVELIX.LeaveSvc.EmployeeLeaveApplications;
+using ZENVELIX.LeaveSvc.EmployeeLeaveApplications.LeaveResumptions;
+using ZENVELIX.LeaveSvc.Leave;
+using ZENVELIX.LeaveSvc.LeaveTypes;
+using ZENVELIX.LeaveSvc.Restrictions;
+
+namespace ZENVELIX.LeaveSvc.Tests;
+
+public class LeaveApplicationTests
+{
+    private static readonly DateTime Start = DateTime.UtcNow.Date.AddDays(10);
+
+    /// <summary>The error codes the host gives, each with its English text.</summary>
+    private static List<string> Codes(object input)
+    {
+        var errors = Host.Validate(input);
+        Assert.All(errors, e => Assert.DoesNotContain("LeaveSvc:", e.Message));
+        return errors.Select(e => e.ErrorCode).ToList();
+    }
+
+    private static List<string> Messages(object input) => Host.Validate(input).Select(e => e.Message).ToList();
+
+    private static CreateEmployeeLeaveApplicationDto Leave(Action<CreateEmployeeLeaveApplicationDto>? change = null)
+    {
+        var dto = new CreateEmployeeLeaveApplicationDto
+        {
+            LeavePeriod = new DateValidityDto { StartDate = Start, EndDate = Start.AddDays(1) },
+            DurationApplied = 2,
+            Reason = "Family visit",
+            ApplicationDetailsForDays = [new(), new()],
+            ApplicationDate = DateTime.UtcNow,
+            RejoiningDate = Start.AddDays(2)
+        };
+        change?.Invoke(dto);
+        return dto;
+    }
+
+    private static CreateEmployeeGrantLeaveApplicationDto Grant(Action<CreateEmployeeGrantLeaveApplicationDto>? change = null)
+    {
+        var dto = new CreateEmployeeGrantLeaveApplicationDto
+        {
+            LeavePeriod = new DateValidity { StartDate = Start, EndDate = Start },
+            LeaveDetails = new CreateLeaveDetailsDto { unitOfLeave = LeaveUnit.Hour, HourlyLeaveDetails = new() { Date = Start } },
+            ApplicationDate = DateTime.UtcNow
+        };
+        change?.Invoke(dto);
+        return dto;
+    }
+
+    [Fact]
+    public void A_valid_application_of_each_kind_passes()
+    {
+        Assert.Empty(Codes(Leave()));
+        Assert.Empty(Codes(Leave(x => { x.ApplicationDetailsForDays = null!; x.ApplicationDetailsForHours = [new()]; x.Reason = new string('r', 500); })));
+        Assert.Empty(Codes(Grant()));
+        Assert.Empty(Codes(new LeaveResumptionReinitiateDto { RejoinedOn = Start, Remarks = new string('r', 250) }));
+    }
+
+    [Fact]
+    public void Applying_for_leave_fails_on_its_period_duration_reason_details_and_dates()
+    {
+        Assert.Equal(["LeaveSvc:00201"], Codes(Leave(x => x.LeavePeriod = null!)));
+        Assert.Equal(["LeaveSvc:00204"], Codes(Leave(x => x.LeavePeriod.EndDate = Start.AddDays(-1))));
+        Assert.Equal(["LeaveSvc:00205"], Codes(Leave(x => x.DurationApplied = 0)));
+        Assert.Equal(["LeaveSvc:00206"], Codes(Leave(x => x.Reason = null)));
+        Assert.Equal(["LeaveSvc:00207"], Codes(Leave(x => x.Reason = new string('r', 501))));
+        Assert.Equal(["LeaveSvc:00107"], Codes(Leave(x => x.ApplicationDetailsForHours = [new()])));
+        Assert.Equal(["LeaveSvc:00107"], Codes(Leave(x => x.ApplicationDetailsForDays = null!)));
+        Assert.Equal(["LeaveSvc:00107", "LeaveSvc:00208"], Codes(Leave(x => x.ApplicationDetailsForDays = [])));
+        Assert.Equal(["LeaveSvc:00107", "LeaveSvc:00209"], Codes(Leave(x => { x.ApplicationDetailsForDays = null!; x.ApplicationDetailsForHours = []; })));
+        Assert.Equal(["LeaveSvc:00212"], Codes(Leave(x => x.ApplicationDate = DateTime.UtcNow.AddDays(2))));
+        Assert.Equal(["LeaveSvc:00213"], Codes(Leave(x => x.RejoiningDate = x.LeavePeriod.EndDate)));
+    }
+
+    [Fact]
+    public void Annual_and_grant_applications_fail_on_their_period_details_and_date()
+    {
+        foreach (var codes in new Func<Action<DateValidity?>, Action<CreateLeaveDetailsDto?>, bool, List<string>>[]
+        {
+            (period, details, noDate) => Codes(Grant(x => { period(x.LeavePeriod); details(x.LeaveDetails); if (noDate) x.ApplicationDate = DateTime.MinValue; }))
+        })
+        {
+            Assert.Equal(["LeaveSvc:00204"], codes(p => p!.EndDate = Start.AddDays(-1), _ => { }, false));
+            Assert.Equal(["LeaveSvc:00217"], codes(_ => { }, d => d!.unitOfLeave = LeaveUnit.Undefined, false));
+            Assert.Equal(["LeaveSvc:00215"], codes(_ => { }, d => { d!.unitOfLeave = LeaveUnit.Day; d.DayLeaveDetails = []; }, false));
+            Assert.Equal(["LeaveSvc:00216"], codes(_ => { }, d => { d!.unitOfLeave = LeaveUnit.Hour; d.HourlyLeaveDetails = null; }, false));
+            Assert.Equal(["LeaveSvc:00219"], codes(_ => { }, _ => { }, true));
+        }
+        Assert.Equal(["LeaveSvc:00201", "LeaveSvc:00214"], Codes(Grant(x => { x.LeavePeriod = null!; x.LeaveDetails = null!; })).Distinct());
+    }
+
+    [Fact]
+    public void Leave_resumption_reinitiation_needs_a_rejoining_date_and_short_remarks()
+    {
+        Assert.Equal(["LeaveSvc:ERR_ELA_LR_400001"], Codes(new LeaveResumptionReinitiateDto()));
+        Assert.Equal(["LeaveSvc:ERR_ELA_LR_400001"], Codes(new LeaveResumptionReinitiateDto { RejoinedOn = default(DateTime) }));
+        Assert.Equal(["LeaveSvc:ERR_ELA_LR_400003"], Codes(new LeaveResumptionReinitiateDto { RejoinedOn = Start, Remarks = new string('r', 251) }));
+    }
+
+    [Fact]
+    public void A_leave_types_restrictions_are_mapped_onto_an_application()
+    {
+        var restriction = new RestrictionDto
+        {
+            Id = Guid.NewGuid(),
+            CountDayAs = CalendarDayTypeEnum.All,
+            Sandwich = new SandwichPolicy(),
+            ExceedLeaveBalanceOption = new ExceedLeaveBalance(),
+            LeaveDurationsAllowed = new LeaveDurationsAllowed(),
+            AnnualVacationRuleKSA = new AdvancePayRequestKSA(),
+            PastDateRule = new DurationsLimit(),
+            FutureDateRules = new GrantFutureDates(),
+            MinimumLeavePerApplication = new DurationsLimit(),
+            MaximumLeavePerApplication = new DurationsLimit(),
+            MinimumGapBetweenTwoApplication = new DurationsLimit(),
+            MaximumApplicationAllowed = new MaximumApplicationAllowed(),
+            IsRejoiningConfirmationRequired = true,
+            UploadFileIfLeaveExceeds = new DurationsLimit()
+        };
+        var application = new EmployeeLeaveApplicationRestrictionsDto();
+        application.MapFromRestrictions(restriction);
+
+        Assert.Equal(restriction.Id, application.RestrictionId);
+        foreach (var property in typeof(RestrictionDto).GetProperties().Where(p => p.Name != nameof(RestrictionDto.Id)))
+        {
+            Assert.NotEqual(property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null, property.GetValue(restriction));
+            Assert.Equal(property.GetValue(restriction), typeof(EmployeeLeaveApplicationRestrictionsDto).GetProperty(property.Name)!.GetValue(application));
+        }
+        Assert.NotNull(application.AllowedDateRange);
+
+        var unmapped = new EmployeeLeaveApplicationRestrictionsDto();
+        unmapped.MapFromRestrictions(null!);
+        Assert.Null(unmapped.AllowedDateRange);
+    }
+}

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ZENVELIX.Common.Enums.Leave;
-using ZENVELIX.LeaveSvc.Leave;
 
 namespace ZENVELIX.LeaveSvc.LeaveSvcInterServices;
 

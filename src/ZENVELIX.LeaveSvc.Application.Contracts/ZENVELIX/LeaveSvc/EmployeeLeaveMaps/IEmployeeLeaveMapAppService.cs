@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Volo.Abp.Application.Dtos;
 using Volo.Abp.Application.Services;
-using ZENVELIX.CompBenefitsSvc.Shared.Application.Contracts.Dto.DataTable;
 using ZENVELIX.LeaveSvc.Applicables;
-using ZENVELIX.TaskMgmtSvc.Shared.Application.Contracts;
 using ZENVELIX.Common.Placeholders.Employee.Application.Contracts.EmployeePlaceholders;
 
 namespace ZENVELIX.LeaveSvc.EmployeeLeaveMaps;

@@ -4,5 +4,7 @@ public enum LeavePayType
 {
     Undefined = 0,
     Paid = 1,
-    Unpaid = 2
+    Unpaid = 2,
+    Shared = 3,
+    Terminal = 4
 }

@@ -2,8 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Volo.Abp.Application.Services;
 using ZENVELIX.LeaveSvc.CompanyLeaveTypes;
-using ZENVELIX.CompBenefitsSvc.Shared.Application.Contracts.ClmLeaveApplicable;
-using ZENVELIX.CompBenefitsSvc.Shared.Application.Contracts.ClmLeaveApplicable.Restrictions.EmployeeEligibility;
 
 namespace ZENVELIX.LeaveSvc.Applicables
 {

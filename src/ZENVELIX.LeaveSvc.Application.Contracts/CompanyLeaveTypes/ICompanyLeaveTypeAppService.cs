@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Volo.Abp.Application.Services;
 using ZENVELIX.Common.Objects.Shared;
-using ZENVELIX.LeaveSvc.Provisioning;
-using ZENVELIX.TaskMgmtSvc.Shared.Application.Contracts.TaskWorkflowStep.AuditTasklists.Leave;
 
 namespace ZENVELIX.LeaveSvc.CompanyLeaveTypes
 {

@@ -3,8 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;
-using ZENVELIX.Common.Domain.Shared.ValidationMessage;
-using ZENVELIX.Common.Domain.Shared.Validations;
 using FVal = FluentValidation.ValidatorOptions;
 using ZENVELIX.Common.Enums.Leave;
 

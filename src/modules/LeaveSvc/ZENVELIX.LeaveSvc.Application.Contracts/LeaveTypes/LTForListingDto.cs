@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Volo.Abp.Application.Dtos;
 using ZENVELIX.Common.Enums.Leave;
-using ZENVELIX.LeaveSvc.Common.DateConfiguration;
-using ZENVELIX.LeaveSvc.CompanyLeaveTypes.LeaveTypes.GrantLeaveEntitlement;
 
 namespace ZENVELIX.LeaveSvc.LeaveTypes;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ZENVELIX.Common.DomainValues;
 using ZENVELIX.Common.Enums.Leave;
 using ZENVELIX.LeaveSvc.Common;
 using ZENVELIX.LeaveSvc.CompanyLeaveTypes.LeaveTypes;

@@ -38,12 +38,12 @@ public class UpdateLeaveTypeDtoValidator : AbstractValidator<UpdateLeaveTypeDto>
 
         // ✅ PAY TYPE VALIDATION
         RuleFor(x => x.PayType)
-            .Must(pt => pt != LeavePayType.NotSet && (Enum.IsDefined(typeof(LeavePayType), pt) || pt == LeavePayType.Shared))
+            .Must(pt => pt != LeavePayType.Undefined && (Enum.IsDefined(typeof(LeavePayType), pt) || pt == LeavePayType.Shared))
             .WithMessage("PayType is invalid.");
 
         // ✅ UNIT OF LEAVE VALIDATION
         RuleFor(x => x.UnitOfLeave)
-            .Must(u => u != LeaveUnit.NotSet && Enum.IsDefined(typeof(LeaveUnit), u))
+            .Must(u => u != LeaveUnit.Undefined && Enum.IsDefined(typeof(LeaveUnit), u))
             .WithMessage("UnitOfLeave is invalid.");
 
         var countryCodeIso2IsRequired = localizer["LeaveSvc:ERR_LT_00024"];

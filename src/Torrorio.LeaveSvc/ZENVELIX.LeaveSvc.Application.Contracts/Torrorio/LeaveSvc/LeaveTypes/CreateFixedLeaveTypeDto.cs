@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using FluentValidation;
 using ZENVELIX.Common.Enums.Leave;
 using ZENVELIX.LeaveSvc.Common;
-using ZENVELIX.LeaveSvc.Common.Restrictions;
 using ZENVELIX.LeaveSvc.CompanyLeaveTypes;
 using ZENVELIX.LeaveSvc.Entitlements;
 using ZENVELIX.LeaveSvc.Restrictions;

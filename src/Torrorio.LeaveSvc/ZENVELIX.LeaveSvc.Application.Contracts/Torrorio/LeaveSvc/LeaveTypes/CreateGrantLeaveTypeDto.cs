@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ZENVELIX.Common.Enums.Leave;
 using ZENVELIX.LeaveSvc.Common;
-using ZENVELIX.LeaveSvc.Common.Restrictions;
 using ZENVELIX.LeaveSvc.CompanyLeaveTypes;
 using ZENVELIX.LeaveSvc.Entitlements;
 using ZENVELIX.LeaveSvc.Restrictions;

@@ -1,0 +1,6 @@
+namespace ZENVELIX.Common.Objects.Shared;
+
+/// <summary>An entity reference with its names by language.</summary>
+public class IdMultiLingualNamesDict
+{
+}

@@ -2,6 +2,7 @@ using ZENVELIX.Common.Enums.Leave;
 using ZENVELIX.LeaveSvc.Common;
 using ZENVELIX.LeaveSvc.Common.EmployeeLeaveApplications;
 using ZENVELIX.LeaveSvc.Common.Restrictions;
+using ZENVELIX.LeaveSvc.CompanyLeaveTypes;
 using ZENVELIX.LeaveSvc.EmployeeLeaveApplications;
 using ZENVELIX.LeaveSvc.EmployeeLeaveApplications.LeaveResumptions;
 using ZENVELIX.LeaveSvc.Leave;
@@ -39,6 +40,32 @@ public class LeaveApplicationTests
         return dto;
     }
 
+    private static CreateTravelTicketConfigDto Ticket(TripTypeEnum type) => new()
+    {
+        TripType = type, OneWayTrip = new(), RoundTrip = new(), MultiCityTrip = [new()]
+    };
+
+    private static CreateEmployeeAnnualLeaveApplicationDto Annual(Action<CreateEmployeeAnnualLeaveApplicationDto>? change = null)
+    {
+        var dto = new CreateEmployeeAnnualLeaveApplicationDto
+        {
+            LeavePeriod = new DateValidity { StartDate = Start, EndDate = Start.AddDays(20) },
+            LeaveDetails = new CreateLeaveDetailsDto { unitOfLeave = LeaveUnit.Day, DayLeaveDetails = [new() { Date = Start }] },
+            ApplicationDate = DateTime.UtcNow,
+            AdvancePay = new TimingDuoDto { StartDate = Start, EndDate = Start.AddDays(20) },
+            AnnualVacationDetailsKSA = new AnnualVacationKSADetailsObj { IsVisaRequested = true, IsAirTicketRequested = true, IsAdvancePayRequested = true },
+            VisaRequest = new CreateVisaRequestDto { RequestFor = TravelApplicationRequestForEnum.EmployeeAndDependents, DependentInformations = [new()] },
+            TicketRequest = new CreateTicketRequestDto
+            {
+                RequestFor = TravelApplicationRequestForEnum.EmployeeAndDependents,
+                EmployeeTicket = Ticket(TripTypeEnum.RoundTrip),
+                DependentInformations = [new() { TicketDetails = Ticket(TripTypeEnum.MultiCity) }]
+            }
+        };
+        change?.Invoke(dto);
+        return dto;
+    }
+
     private static CreateEmployeeGrantLeaveApplicationDto Grant(Action<CreateEmployeeGrantLeaveApplicationDto>? change = null)
     {
         var dto = new CreateEmployeeGrantLeaveApplicationDto
@@ -56,7 +83,10 @@ public class LeaveApplicationTests
     {
         Assert.Empty(Codes(Leave()));
         Assert.Empty(Codes(Leave(x => { x.ApplicationDetailsForDays = null!; x.ApplicationDetailsForHours = [new()]; x.Reason = new string('r', 500); })));
+        Assert.Empty(Codes(Annual()));
+        Assert.Empty(Codes(Annual(x => { x.AnnualVacationDetailsKSA = null!; x.VisaRequest = null!; x.TicketRequest = null!; x.AdvancePay = null!; })));
         Assert.Empty(Codes(Grant()));
+        Assert.Empty(Codes(new UpdateEmployeeLeaveApplicationDto { VisaRequest = Annual().VisaRequest, TicketRequest = Annual().TicketRequest }));
         Assert.Empty(Codes(new LeaveResumptionReinitiateDto { RejoinedOn = Start, Remarks = new string('r', 250) }));
     }
 
@@ -81,6 +111,7 @@ public class LeaveApplicationTests
     {
         foreach (var codes in new Func<Action<DateValidity?>, Action<CreateLeaveDetailsDto?>, bool, List<string>>[]
         {
+            (period, details, noDate) => Codes(Annual(x => { x.AnnualVacationDetailsKSA = null!; period(x.LeavePeriod); details(x.LeaveDetails); if (noDate) x.ApplicationDate = null; })),
             (period, details, noDate) => Codes(Grant(x => { period(x.LeavePeriod); details(x.LeaveDetails); if (noDate) x.ApplicationDate = DateTime.MinValue; }))
         })
         {
@@ -90,7 +121,43 @@ public class LeaveApplicationTests
             Assert.Equal(["LeaveSvc:00216"], codes(_ => { }, d => { d!.unitOfLeave = LeaveUnit.Hour; d.HourlyLeaveDetails = null; }, false));
             Assert.Equal(["LeaveSvc:00219"], codes(_ => { }, _ => { }, true));
         }
+        Assert.Equal(["LeaveSvc:00201", "LeaveSvc:00214"], Codes(Annual(x => { x.LeavePeriod = null!; x.LeaveDetails = null!; x.AdvancePay = null!; x.AnnualVacationDetailsKSA = null!; })));
         Assert.Equal(["LeaveSvc:00201", "LeaveSvc:00214"], Codes(Grant(x => { x.LeavePeriod = null!; x.LeaveDetails = null!; })).Distinct());
+    }
+
+    [Fact]
+    public void Annual_vacation_requests_fail_without_their_visa_ticket_or_advance_pay()
+    {
+        Assert.Equal(["LeaveSvc:ERR_ELA_100010"], Codes(Annual(x => x.VisaRequest = null!)));
+        Assert.Equal(["LeaveSvc:ERR_ELA_100011"], Codes(Annual(x => x.TicketRequest = null!)));
+        Assert.Equal(["LeaveSvc:00218"], Codes(Annual(x => x.AdvancePay = null!)));
+        Assert.Equal(["LeaveSvc:ERR_ELA_100007"], Codes(Annual(x => x.AdvancePay.StartDate = Start.AddDays(1))));
+        Assert.Equal(["LeaveSvc:ERR_ELA_100007"], Codes(Annual(x => x.AdvancePay.StartDate = new DateTime(Start.Year, Start.Month, 1).AddDays(-1))));
+        Assert.Equal(["LeaveSvc:ERR_ELA_100008"], Codes(Annual(x => x.AdvancePay.EndDate = Start.AddDays(21))));
+        Assert.Equal(["LeaveSvc:ERR_ELA_100008"], Codes(Annual(x => x.AdvancePay.EndDate = Start.AddDays(-1))));
+        Assert.Contains("Dependent information is required when the visa request is not only for the employee.", Messages(Annual(x => x.VisaRequest.DependentInformations = null!)));
+        Assert.Empty(Codes(Annual(x => { x.VisaRequest.RequestFor = TravelApplicationRequestForEnum.OnlyEmployee; x.VisaRequest.DependentInformations = null!; })));
+    }
+
+    [Fact]
+    public void Ticket_requests_fail_without_dependents_or_the_details_of_their_trip_type_on_create_and_update()
+    {
+        const string dependents = "Dependent information is required when the ticket request is not only for the employee.";
+        const string roundTrip = "Round trip details are required for a round trip.";
+        foreach (var messages in new Func<Action<CreateTicketRequestDto>, List<string>>[]
+        {
+            change => Messages(Annual(x => change(x.TicketRequest))),
+            change => Messages(new UpdateEmployeeLeaveApplicationDto { TicketRequest = Annual(x => change(x.TicketRequest)).TicketRequest })
+        })
+        {
+            Assert.Equal([dependents, dependents], messages(t => t.DependentInformations = null));
+            Assert.Equal([dependents], messages(t => t.DependentInformations = []));
+            Assert.Equal([roundTrip, roundTrip], messages(t => t.EmployeeTicket!.RoundTrip = null));
+            Assert.Empty(messages(t => { t.EmployeeTicket!.TripType = TripTypeEnum.OneWay; t.EmployeeTicket.RoundTrip = null; }));
+            Assert.Equal(["One-way trip details are required for a one-way trip."], messages(t => { t.EmployeeTicket!.TripType = TripTypeEnum.OneWay; t.EmployeeTicket.OneWayTrip = null; }).Distinct());
+            Assert.Equal(["Multi-city trip details are required for a multi-city trip."], messages(t => t.DependentInformations!.Single().TicketDetails.MultiCityTrip = []));
+            Assert.Empty(messages(t => { t.RequestFor = TravelApplicationRequestForEnum.OnlyEmployee; t.DependentInformations = null; t.EmployeeTicket!.MultiCityTrip = null; }));
+        }
     }
 
     [Fact]

@@ -20,7 +20,7 @@ using DocumentInfo = ZENVELIX.LeaveSvc.Common.DocumentInfo;
 
 namespace ZENVELIX.LeaveSvc.EmployeeLeaveApplications;
 
-public class EmployeeLeaveApplicationDto : FullAuditedEntityDto<Guid>
+public class EmployeeLeaveApplicationDto : FullAuditedEntityDto
 {
     public Guid Id { get; set; }
     public Guid CompanyId { get; set; }

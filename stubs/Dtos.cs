@@ -25,15 +25,9 @@ namespace Volo.Abp.Application.Dtos
     }
 
     [Serializable]
-    public abstract class FullAuditedEntityDto<TKey> : EntityDto<TKey>
+    public abstract class FullAuditedEntityDto<TKey> : FullAuditedEntityDto
     {
-        public DateTime CreationTime { get; set; }
-        public Guid? CreatorId { get; set; }
-        public DateTime? LastModificationTime { get; set; }
-        public Guid? LastModifierId { get; set; }
-        public bool IsDeleted { get; set; }
-        public Guid? DeleterId { get; set; }
-        public DateTime? DeletionTime { get; set; }
+        public TKey Id { get; set; } = default!;
     }
 
     [Serializable]

@@ -1,5 +1,6 @@
 // Stand-in for ABP's Volo.Abp.Localization and Volo.Abp.VirtualFileSystem: resources read from
 // ABP-style JSON files ({"culture":"en","texts":{...}}) embedded in the module assemblies.
+using System.Collections.Concurrent;
 using System.Globalization;
 using System.Reflection;
 using System.Text.Json;
@@ -105,6 +106,7 @@ namespace Volo.Abp.Localization
     {
         private readonly AbpLocalizationOptions _options;
         private readonly AbpVirtualFileSystemOptions _fileSystem;
+        private readonly ConcurrentDictionary<Type, IStringLocalizer> _localizers = new();
 
         public AbpStringLocalizerFactory(IOptions<AbpLocalizationOptions> options, IOptions<AbpVirtualFileSystemOptions> fileSystem)
         {
@@ -112,7 +114,10 @@ namespace Volo.Abp.Localization
             _fileSystem = fileSystem.Value;
         }
 
-        public IStringLocalizer Create(Type resourceSource)
+        /// <summary>The resource's localizer, its JSON files read once.</summary>
+        public IStringLocalizer Create(Type resourceSource) => _localizers.GetOrAdd(resourceSource, Load);
+
+        private IStringLocalizer Load(Type resourceSource)
         {
             if (!_options.Resources.TryGetValue(resourceSource, out var resource))
             {
@@ -121,7 +126,7 @@ namespace Volo.Abp.Localization
             var cultures = new Dictionary<string, Dictionary<string, string>>();
             foreach (var json in resource.VirtualJsonPaths.SelectMany(p => _fileSystem.FileSets.ReadFiles(p, ".json")))
             {
-                var file = JsonSerializer.Deserialize<JsonLocalizationFile>(json, new JsonSerializerOptions { PropertyNameCaseInsensitive = true })!;
+                var file = JsonSerializer.Deserialize<JsonLocalizationFile>(json, JsonOptions)!;
                 cultures[file.Culture] = file.Texts;
             }
             return new JsonStringLocalizer(cultures, resource.DefaultCultureName);
@@ -132,6 +137,8 @@ namespace Volo.Abp.Localization
             var resource = _options.Resources.Keys.First(t => t.GetCustomAttribute<LocalizationResourceNameAttribute>()?.Name == baseName);
             return Create(resource);
         }
+
+        private static readonly JsonSerializerOptions JsonOptions = new() { PropertyNameCaseInsensitive = true };
 
         private sealed record JsonLocalizationFile(string Culture, Dictionary<string, string> Texts);
     }

@@ -162,8 +162,8 @@ public class CompanyEntitlementTests
             GrantFrequencyLimit = dto.GrantFrequencyLimit!, GrantCreditRestriction = dto.GrantCreditRestriction!,
             IsResetAllowed = dto.IsResetAllowed, Reset = dto.Reset!, AdvanceOptions = dto.AdvanceOptions!
         };
-        var messages = Host.Validate(dto).Select(e => e.Message).ToList();
-        Assert.Equal(messages, Host.Validate(update).Select(e => e.Message));
+        var messages = Host.Messages(dto);
+        Assert.Equal(messages, Host.Messages(update));
         return messages;
     }
 

@@ -42,7 +42,7 @@ public class EmployeeLeaveTypeTests
     private static List<string> Messages<T>(T dto, Action<T> change)
     {
         change(dto);
-        return Host.Validate(dto!).Select(e => e.Message).ToList();
+        return Host.Messages(dto!);
     }
 
     [Fact]

@@ -19,4 +19,7 @@ public static class Host
 
     /// <summary>The error codes the host finds on an input.</summary>
     public static List<string> Codes(object input) => Validate(input).Select(e => e.ErrorCode).ToList();
+
+    /// <summary>The messages the host gives on an input.</summary>
+    public static List<string> Messages(object input) => Validate(input).Select(e => e.Message).ToList();
 }

@@ -23,8 +23,6 @@ public class LeaveApplicationTests
         return errors.Select(e => e.ErrorCode).ToList();
     }
 
-    private static List<string> Messages(object input) => Host.Validate(input).Select(e => e.Message).ToList();
-
     private static CreateEmployeeLeaveApplicationDto Leave(Action<CreateEmployeeLeaveApplicationDto>? change = null)
     {
         var dto = new CreateEmployeeLeaveApplicationDto
@@ -135,7 +133,7 @@ public class LeaveApplicationTests
         Assert.Equal(["LeaveSvc:ERR_ELA_100007"], Codes(Annual(x => x.AdvancePay.StartDate = new DateTime(Start.Year, Start.Month, 1).AddDays(-1))));
         Assert.Equal(["LeaveSvc:ERR_ELA_100008"], Codes(Annual(x => x.AdvancePay.EndDate = Start.AddDays(21))));
         Assert.Equal(["LeaveSvc:ERR_ELA_100008"], Codes(Annual(x => x.AdvancePay.EndDate = Start.AddDays(-1))));
-        Assert.Contains("Dependent information is required when the visa request is not only for the employee.", Messages(Annual(x => x.VisaRequest.DependentInformations = null!)));
+        Assert.Contains("Dependent information is required when the visa request is not only for the employee.", Host.Messages(Annual(x => x.VisaRequest.DependentInformations = null!)));
         Assert.Empty(Codes(Annual(x => { x.VisaRequest.RequestFor = TravelApplicationRequestForEnum.OnlyEmployee; x.VisaRequest.DependentInformations = null!; })));
     }
 
@@ -146,8 +144,8 @@ public class LeaveApplicationTests
         const string roundTrip = "Round trip details are required for a round trip.";
         foreach (var messages in new Func<Action<CreateTicketRequestDto>, List<string>>[]
         {
-            change => Messages(Annual(x => change(x.TicketRequest))),
-            change => Messages(new UpdateEmployeeLeaveApplicationDto { TicketRequest = Annual(x => change(x.TicketRequest)).TicketRequest })
+            change => Host.Messages(Annual(x => change(x.TicketRequest))),
+            change => Host.Messages(new UpdateEmployeeLeaveApplicationDto { TicketRequest = Annual(x => change(x.TicketRequest)).TicketRequest })
         })
         {
             Assert.Equal([dependents, dependents], messages(t => t.DependentInformations = null));

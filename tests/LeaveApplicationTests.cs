@@ -114,6 +114,7 @@ public class LeaveApplicationTests
         })
         {
             Assert.Equal(["LeaveSvc:00204"], codes(p => p!.EndDate = Start.AddDays(-1), _ => { }, false));
+            Assert.Equal(["LeaveSvc:00203"], codes(p => p!.EndDate = default, _ => { }, false));
             Assert.Equal(["LeaveSvc:00217"], codes(_ => { }, d => d!.unitOfLeave = LeaveUnit.Undefined, false));
             Assert.Equal(["LeaveSvc:00215"], codes(_ => { }, d => { d!.unitOfLeave = LeaveUnit.Day; d.DayLeaveDetails = []; }, false));
             Assert.Equal(["LeaveSvc:00216"], codes(_ => { }, d => { d!.unitOfLeave = LeaveUnit.Hour; d.HourlyLeaveDetails = null; }, false));

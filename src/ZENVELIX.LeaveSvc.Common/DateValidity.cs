@@ -1,8 +1,8 @@
 namespace ZENVELIX.LeaveSvc.Common;
 
-/// <summary>A period with a start date and an optional end date (null: no end).</summary>
+/// <summary>A period with a start date and an end date (DateTime.MinValue: not given).</summary>
 public class DateValidity
 {
     public DateTime StartDate { get; set; }
-    public DateTime? EndDate { get; set; }
+    public DateTime EndDate { get; set; }
 }

@@ -6,5 +6,8 @@ public enum LeaveApplicationApprovalStatusEnum
     Rejected = 2,
     Approved = 3,
     PartiallyApproved = 4,
-    Withdrawn = 5
+    Withdrawn = 5,
+    Cancelled = 6,
+    CancelledAfterApproval = 7,
+    WithdrawnAfterApproval = 8
 }

@@ -61,7 +61,7 @@ namespace ZENVELIX.LeaveSvc.EmployeeLeaveApplications
 
                 RuleFor(x => x.AdvancePay.EndDate)
                     .Must((dto, endDate) => endDate.Date >= dto.LeavePeriod.StartDate.Date
-                                         && endDate.Date <= dto.LeavePeriod.EndDate?.Date)
+                                         && endDate.Date <= dto.LeavePeriod.EndDate.Date)
                     .WithMessage(localizer["LeaveSvc:ERR_ELA_100008"])
                     .WithErrorCode("LeaveSvc:ERR_ELA_100008");
             });

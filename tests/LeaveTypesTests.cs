@@ -133,7 +133,9 @@ public class LeaveTypesTests
         Assert.Equal(["MaxLength", "RegularExpression", "RegularExpression"], Host.Codes(new UpdateAbsentBasicDetailsRequestDto { LeaveCode = "ABSENT-DAY1", LeaveColor = "#FFF" }).Order());
         Assert.Empty(Host.Validate(new UpdateAbsentBasicDetailsRequestDto { LeaveCode = "ABS1", LeaveColor = "#00FF00" }));
         Assert.Equal(["RegularExpression"], Host.Codes(new UpdateCompOffBasicDetailsRequestDto { LeaveColor = "red" }));
-        Assert.Equal(["Range", "Range"], Host.Codes(new AbsentSandwichRuleDto { CountDayAs = 3, PolicyRule = 0 }));
+        var sandwich = new AbsentSandwichPolicyDto { WeekendRule = new() { CountDayAs = 3, PolicyRule = 0 }, HolidayRule = new() { CountDayAs = 1, PolicyRule = 1, CountedAfter = -1 } };
+        Assert.Equal(["Sandwich.WeekendRule.CountDayAs Range", "Sandwich.WeekendRule.PolicyRule Range", "Sandwich.HolidayRule.CountedAfter Range"],
+            Host.Validate(new UpdateAbsentRestrictionsRequestDto { Sandwich = sandwich }).Select(e => $"{e.Property} {e.ErrorCode}"));
     }
 
     [Fact]

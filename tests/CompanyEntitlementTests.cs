@@ -286,6 +286,7 @@ public class CompanyEntitlementTests
         Fails("AccrualOn is invalid for the selected frequency.",
             d => d.Accrual.AccrualDetails!.MonthlyAccrual!.AccrualOn = DatesAndPolicyEnum.Undefined,
             d => d.Accrual.Frequency = AccrualTypeEnum.Yearly,
+            d => d.Accrual.AccrualDetails = null,
             d =>
             {
                 d.Accrual.Frequency = AccrualTypeEnum.BiWeekly;

@@ -178,8 +178,8 @@ public class LeaveApplicationTests
             ExceedLeaveBalanceOption = new ExceedLeaveBalance(),
             LeaveDurationsAllowed = new LeaveDurationsAllowed(),
             AnnualVacationRuleKSA = new AdvancePayRequestKSA(),
-            PastDateRule = new DurationsLimit(),
-            FutureDateRules = new GrantFutureDates(),
+            PastDateRule = new DurationsLimit { IsAllowed = true, Limit = 3 },
+            FutureDateRules = new GrantFutureDates { IsAllowed = true, Limit = 30, LeadTimeRequired = 2 },
             MinimumLeavePerApplication = new DurationsLimit(),
             MaximumLeavePerApplication = new DurationsLimit(),
             MinimumGapBetweenTwoApplication = new DurationsLimit(),
@@ -196,7 +196,15 @@ public class LeaveApplicationTests
             Assert.NotEqual(property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null, property.GetValue(restriction));
             Assert.Equal(property.GetValue(restriction), typeof(EmployeeLeaveApplicationRestrictionsDto).GetProperty(property.Name)!.GetValue(application));
         }
-        Assert.NotNull(application.AllowedDateRange);
+        var range = application.AllowedDateRange;
+        Assert.Equal((DateTime.Today.AddDays(-3), DateTime.Today.AddDays(2), DateTime.Today.AddDays(30)),
+            (range.PastDateLimit, range.FutureDateLimitLowerbound, range.FutureDateLimitUpperbound));
+
+        restriction.PastDateRule = new DurationsLimit();
+        restriction.FutureDateRules = new GrantFutureDates { LeadTimeRequired = 2 };
+        application.MapFromRestrictions(restriction);
+        range = application.AllowedDateRange;
+        Assert.Equal((DateTime.Today, DateTime.Today, DateTime.Today), (range.PastDateLimit, range.FutureDateLimitLowerbound, range.FutureDateLimitUpperbound));
 
         var unmapped = new EmployeeLeaveApplicationRestrictionsDto();
         unmapped.MapFromRestrictions(null!);

@@ -29,11 +29,14 @@ public static class ELADtoExtensionMethods
         resolvedStaticRestrictionsDto.UploadFileIfLeaveExceeds = restrictionDto.UploadFileIfLeaveExceeds;
         resolvedStaticRestrictionsDto.MaximumApplicationAllowed = restrictionDto.MaximumApplicationAllowed;
         resolvedStaticRestrictionsDto.MinimumGapBetweenTwoApplication = restrictionDto.MinimumGapBetweenTwoApplication;
+        var today = DateTime.Today;
+        var pastDateRule = restrictionDto.PastDateRule;
+        var futureDateRules = restrictionDto.FutureDateRules;
         resolvedStaticRestrictionsDto.AllowedDateRange = new AllowedDateRangeDto
         {
-            PastDateLimit = DateTime.Now,
-            FutureDateLimitLowerbound = DateTime.Now,
-            FutureDateLimitUpperbound = DateTime.Now
+            PastDateLimit = pastDateRule?.IsAllowed == true ? today.AddDays(-(double)pastDateRule.Limit) : today,
+            FutureDateLimitLowerbound = futureDateRules?.IsAllowed == true ? today.AddDays(futureDateRules.LeadTimeRequired) : today,
+            FutureDateLimitUpperbound = futureDateRules?.IsAllowed == true ? today.AddDays(futureDateRules.Limit) : today
         };
 
     }

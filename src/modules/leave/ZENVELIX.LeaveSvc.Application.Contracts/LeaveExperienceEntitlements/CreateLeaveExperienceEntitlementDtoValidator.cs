@@ -59,9 +59,9 @@ public class CreateLeaveExperienceEntitlementDtoValidator : AbstractValidator<Cr
         RuleFor(x => x.Accrual)
             .Custom((accrual, ctx) =>
             {
-                if (accrual?.AccrualDetails is null) return;
+                if (accrual is null) return;
 
-                var d = accrual.AccrualDetails;
+                var d = accrual.AccrualDetails ?? new AccrualDetail();
 
                 bool onInvalid = accrual.Frequency switch
                 {

@@ -17,7 +17,7 @@ namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers.BalanceAdjustment
             Guid employeeId,
             CreateBalanceAdjustmentRequestDto input);
 
-        /// <summary>(KSA #26-28) Reverse one manual adjustment once. No second period
+        /// <summary>Reverse one manual adjustment once. No second period
         /// eligibility check on reversal; originates a linked ManualReversalDebit.</summary>
         Task<BalanceAdjustmentResultDto> ReverseAsync(
             Guid companyId,
@@ -27,7 +27,7 @@ namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers.BalanceAdjustment
         /// <summary>
         /// The most recent non-expired REGULAR AccrualCredit for (employee, type)
         /// within the last 12 months, or an IsEligible=false banner when none exists
-        /// (no exception thrown — #19-23).
+        /// (no exception thrown).
         /// </summary>
         Task<BalanceAdjustmentEligibilityDto> GetEligibilityAsync(
             Guid companyId,

@@ -15,7 +15,7 @@ namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers.OpeningBalance
             CreateOpeningBalanceRequestDto input);
 
         /// <summary>
-        /// A6 supersede flow: creates a ledger if absent, otherwise loads it and always uses standard reversal
+        /// Supersede flow: creates a ledger if absent, otherwise loads it and always uses standard reversal
         /// -> restoration -> new opening ordering under one confirmed execution boundary.
         /// </summary>
         Task<OpeningBalanceResultDto> ModifyAsync(
@@ -28,13 +28,13 @@ namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers.OpeningBalance
             Guid employeeId,
             ReverseOpeningBalanceRequestDto input);
 
-        /// <summary>A16 IsImported (or any OpeningBalance row's) import batch metadata; null when not found.</summary>
+        /// <summary>IsImported (or any OpeningBalance row's) import batch metadata; null when not found.</summary>
         Task<OpeningBalanceImportAuditDto> GetImportAuditAsync(Guid companyId, Guid importSessionId);
 
-        /// <summary>A14 read-only Import Audit Report list, most recent first.</summary>
+        /// <summary>Read-only Import Audit Report list, most recent first.</summary>
         Task<List<OpeningBalanceImportAuditDto>> ListImportAuditAsync(Guid companyId, Guid? leaveTypeId, int skipCount = 0, int maxResultCount = 30);
 
-        /// <summary>A13 an .xlsx template for one leave type (or a generic all-leave-types
+        /// <summary>An .xlsx template for one leave type (or a generic all-leave-types
         /// template when <paramref name="leaveTypeId"/> is null).</summary>
         Task<byte[]> GenerateTemplateAsync(Guid companyId, Guid? leaveTypeId = null);
 
@@ -51,7 +51,7 @@ namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers.OpeningBalance
 
         Task<ImportProcessSummaryDto> ProcessImportAsync(Guid companyId, Guid importSessionId);
 
-        /// <summary>A15 .xlsx error report (Row, Employee, Leave Type, Error) for one validated session.</summary>
+        /// <summary>An .xlsx error report (Row, Employee, Leave Type, Error) for one validated session.</summary>
         Task<byte[]> GetErrorReportAsync(Guid companyId, Guid importSessionId);
     }
 }

@@ -55,20 +55,20 @@ namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers
         Task<AccrualLedgerCreatedResponseDto> EnsureLedgerExistsAsync(EnsureLedgerExistsRequestDto input);
 
         /// <summary>
-        /// P4-P10 manual trigger: process one accrual period using the 16th+ window.
+        /// Manual trigger: process one accrual period using the 16th+ window.
         /// Derives PeriodStart/PeriodEnd from RunDate (SimulatedAsOfDate). Used by the
         /// UI for ad-hoc catch-up — never blocked by the "approved since period start" check.
         /// </summary>
         Task<PostAccrualCreditResponseDto> PostAccrualCreditAsync(PostAccrualCreditRequestDto input);
 
         /// <summary>
-        /// Entry P8-P7: reset all balances for one leave type to its configured
+        /// Reset all balances for one leave type to its configured
         /// NewBalance on entitlement anniversary. Idempotent per cycle.
         /// </summary>
         Task<PostResetResponseDto> PostResetAsync(PostResetRequestDto input);
 
         /// <summary>
-        /// Entries P9-P4 and P9-P5: reject provisional reversal and reverse
+        /// Reject provisional reversal and reverse
         /// expired carry-forward for one entitlement cycle.
         /// </summary>
         Task<PostCarryForwardExpiryResponseDto> PostCarryForwardExpiryAsync(PostCarryForwardExpiryRequestDto input);
@@ -80,7 +80,7 @@ namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers
         Task<PostPolicyTransitionResponseDto> PostPolicyTransitionAsync(PostPolicyTransitionRequestDto input);
 
         /// <summary>
-        /// H11 opening balance. Single atomic flow: create the
+        /// Opening balance. Single atomic flow: create the
         /// ledger if missing, refuse if this ledger already has a working balance, post the opening
         /// journal entry, confirm it, and for annual (non-lifetime) leave advance the entitlement
         /// counter one period so the engine does not re-grant. The grant amount is RequestedAmount
@@ -95,9 +95,9 @@ namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers
         Task<PostOpeningBalanceResponseDto> PostOpeningBalanceAsync(PostOpeningBalanceRequestDto input);
 
         /// <summary>
-        /// H11 reversal. Single atomic flow mirroring PostOpeningBalanceAsync: validate the
+        /// Opening balance reversal. Single atomic flow mirroring PostOpeningBalanceAsync: validate the
         /// supplied original journal is an unreversed opening row for the ledger, refuse if the
-        /// origin still carries a net opening consequence (A10 remaining-consequence check), then
+        /// origin still carries a net opening consequence (remaining-consequence check), then
         /// post the compensating ReversalDebit PROVISIONAL, confirm it, and for annual leave roll
         /// the entitlement counter back one period. Called BEFORE any new OpeningBalance posting; the
         /// orchestration does not pass the old CurrentBalance as SimulatedBalance, because every
@@ -106,16 +106,16 @@ namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers
         Task<ReverseOpeningBalanceResponseDto> ReverseOpeningBalanceAsync(ReverseOpeningBalanceRequestDto input);
 
         /// <summary>
-        /// 16-4-26-2024 ELA: READ-ONLY projection of the per-day <c>ElaLedgerPlan</c> the Debit
+        /// READ-ONLY projection of the per-day <c>ElaLedgerPlan</c> the Debit
         /// step would post for this application — NO ledger mutation, NO lifecycle change, NO
         /// state the application depends on; the application still posts nothing until the Leave
-        /// AS sends Confirm (P5-1..P5-4). Called to fill the application-details popup's
+        /// AS sends Confirm. Called to fill the application-details popup's
         /// "Accrual Balance" column for a live PENDING or APPROVED-NOT-SYNCED application.
         /// </summary>
         Task<LeaveApplicationLedgerPreviewDto> PreviewLeaveApplicationDebitAsync(PreviewLeaveApplicationDebitRequestDto input, CancellationToken cancellationToken = default);
 
         /// <summary>
-        /// 16-4-26-2024 ELA: Apply-time debit. Replaces the old per-application
+        /// Apply-time debit. Replaces the old per-application
         /// <c>AccrualLeaveApplicationSavingService.SaveAccrualLeaveApplication</c> call — the Leave AS
         /// REST proxy for this method is the one and only caller going forward (the old in-AS
         /// method and its <c>IAccrualLeaveApplicationSavingService</c> consumption are retired).
@@ -127,7 +127,7 @@ namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers
         /// `clientRequestId` is forced to be the same as `applicationId`, so a lost-response
         /// Confirm retry of this same method finds the journal through
         /// the UNIQUE(LedgerId, ClientRequestId) index rather than silently posting a duplicate —
-        /// per the plan's "Reuse the existing EmployeeLeaveApplicationId" decision.
+        /// the existing EmployeeLeaveApplicationId is reused.
         /// </summary>
         Task<PostLeaveApplicationLedgerResultDto> PostLeaveApplicationDebitAsync(PostLeaveApplicationDebitRequestDto input, CancellationToken cancellationToken = default);
 
@@ -138,7 +138,7 @@ namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers
         Task<PostLeaveApplicationLedgerResultDto> PostLeaveApplicationReversalByApplicationIdAsync(PostLeaveApplicationReversalByAppIdRequestDto input, CancellationToken cancellationToken = default, IELATransaction externalSession = null);
 
         /// <summary>
-        /// 16-4-26-2024 ELA: Approved → Rejected/Cancelled. Posts a real ReversalDebit for
+        /// Approved → Rejected/Cancelled. Posts a real ReversalDebit for
         /// whatever `PostLeaveApplicationDebitAsync` actually posted for this application
         /// (`PostedDurationMinutes`, minus any amount a later manual reversal/approval-timeout
         /// sweep already removed — read back from the ledger's own journal, since
@@ -149,40 +149,40 @@ namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers
             PostLeaveApplicationReversalAsync(PostLeaveApplicationReversalRequestDto input, CancellationToken cancellationToken = default);
 
         /// <summary>
-        /// 16-4-26-2024 ELA: forward delta adjustment (P5-9) — resubmitting a PARTIALLY POSTED
+        /// Forward delta adjustment — resubmitting a PARTIALLY POSTED
         /// application with a longer duration must post only the extra cover
         /// (<c>newTotalDuration − PostedDurationMinutes</c>), using the NEW window's slab context
-        /// (P5-10) and the live balance right now; <c>PostedDurationMinutes</c> grows only by what
+        /// and the live balance right now; <c>PostedDurationMinutes</c> grows only by what
         /// actually posted, never past what was requested. A genuine backdate triggers the
-        /// drifted-enumeration rebuild instead (P5-11) — the app service picks one or the
+        /// drifted-enumeration rebuild instead — the app service picks one or the
         /// other based on the window shift.
         /// </summary>
         Task<PostLeaveApplicationLedgerResultDto> PostLeaveApplicationAmendmentDeltaAsync(PostLeaveApplicationAmendmentDeltaRequestDto input, CancellationToken cancellationToken = default);
 
         /// <summary>
-        /// 16-4-26-2024 ELA: approval-status write-through only — replaces the old
+        /// Approval-status write-through only — replaces the old
         /// `AccrualLeaveApplicationApprovalUpdateService.Update` AS-to-AS call for status
         /// changes (Pending→Rejected, Pending→Cancelled): refreshes the ledger's own cached
         /// status/display-status columns + projection `LastUpdateTime`, warms the ledger cache,
-        /// no journal posting (the reversal path above owns that). Not used by P5-3's
+        /// no journal posting (the reversal path above owns that). Not used by the
         /// approve-timeout sweep — that path needs the forward-only status guard, which a generic
         /// upsert like this can't be trusted to hold the line on.
         /// </summary>
         Task UpdateLeaveApplicationApprovalStatusAsync(UpdateLeaveApplicationApprovalStatusRequestDto input, CancellationToken cancellationToken = default);
 
 
-        /// <summary>P5-3 approve-timeout sweep: resolve the one forward processing day whose deadline has passed.</summary>
+        /// <summary>Approve-timeout sweep: resolve the one forward processing day whose deadline has passed.</summary>
         Task UpdateDayApprovalStatusAsync(Guid companyId, Guid employeeId, Guid leaveApplicationId, LeaveApplicationDayApprovalStatusEnum newStatus, LeaveLedgerPostingStateEnum newPostingState, CancellationToken cancellationToken = default);
-        /// <summary>P5-3: record the workflow task id on forward processing days when a TODO task is created.</summary>
+        /// <summary>Record the workflow task id on forward processing days when a TODO task is created.</summary>
         Task SetApprovalTaskIdAsync(Guid companyId, Guid employeeId, Guid journalId, Guid approvalTaskId, CancellationToken cancellationToken = default);
 
-        /// <summary>16-4-22-2026 ELA: idempotency guard for the approval-timeout restore reversal.</summary>
+        /// <summary>Idempotency guard for the approval-timeout restore reversal.</summary>
         Task<bool> HasFullReversalAsync(Guid companyId, Guid employeeId, Guid originalJournalId, CancellationToken cancellationToken = default);
 
         // Read-only diagnostics.
 
         /// <summary>
-        /// P5-16 read-only reconciliation report for one ledger: recomputes the running total from Day-0
+        /// Read-only reconciliation report for one ledger: recomputes the running total from Day-0
         /// and compares it with the cached CurrentBalance, and checks every journal hash, hash-chain
         /// continuity, and unique-posting rule. Mismatches are listed with type + details for UI/tooling;
         /// nothing is changed. The Leave AS REST proxy re-wraps the returned report in the common envelope.
@@ -190,7 +190,7 @@ namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers
         Task<AccrualIntegrityReportDto> ValidateIntegrityAsync(Guid ledgerId);
 
         /// <summary>
-        /// P5-17 admin-initiated restore: recompute the ledger balance state purely from the append-only
+        /// Admin-initiated restore: recompute the ledger balance state purely from the append-only
         /// journal and overwrite the derived cached columns. Deterministic, no formulas. Fully audited (a
         /// rebuild audit row is written, userNo = <paramref name="initiatedBy"/>). Refuses a chain/hash-broken ledger. The Leave
         /// AS REST proxy pulls the initiating user from its own ICurrentUser context.
@@ -207,7 +207,7 @@ namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers
         Task<bool> TryPostCurrentDueAccrualAsync(Guid ledgerId, DateTime runDate);
 
         /// <summary>
-        /// L4-2 read-before-write ensure sweep. Builds the set of active
+        /// Read-before-write ensure sweep. Builds the set of active
         /// (employee, leave type grant) pairs that still lack a ledger and runs EnsureLedgerExistsAsync
         /// for each — strictly sequential, savepoint-isolated, with per-pair failures never aborting
         /// the sweep. Returns the number of ledgers actually created.
@@ -215,9 +215,9 @@ namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers
         Task<int> EnsureAccrualLedgersForAllAsync();
 
         /// <summary>
-        /// L4-2 combined recovery entry point for the REST proxy's daily-accrual route: ensure missing
-        /// ledgers first, then fall through to RunDailyAccrualJobForAllAsync (P1-P5) so a freshly
-        /// ensured ledger is accrued in the same run. Returns P1-P5's result with the EnsuredLedgers
+        /// Combined recovery entry point for the REST proxy's daily-accrual route: ensure missing
+        /// ledgers first, then fall through to RunDailyAccrualJobForAllAsync so a freshly
+        /// ensured ledger is accrued in the same run. Returns its result with the EnsuredLedgers
         /// count merged in via AccrualJobResultDto.Merge.
         /// </summary>
         Task<AccrualJobResultDto> RunDailyAccrualWithEnsureForAllAsync(DateTime runDate);

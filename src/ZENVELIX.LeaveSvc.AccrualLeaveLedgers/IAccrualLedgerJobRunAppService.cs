@@ -5,7 +5,7 @@ using Volo.Abp.Application.Services;
 namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers
 {
     /// <summary>
-    /// L2-3 of the ledger execution-log spec: UI-facing reads of the persisted
+    /// UI-facing reads of the persisted
     /// AccrualJobRows the background/forced jobs now write. The UI consumes this
     /// to show when accrual last ran (Recent, default 30) and to drill into one
     /// run's per-ledger outcome list (Get).
@@ -20,7 +20,7 @@ namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers
         Task<AccrualJobRunDto> GetAsync(Guid runId);
 
         /// <summary>
-        /// L2-3 (2.10): the most recent AccrualJobRows across all job types,
+        /// The most recent AccrualJobRows across all job types,
         /// newest first — for the UI's "recent accrual runs" table. Ledger
         /// outcomes are not included; drill in with GetAsync.
         /// </summary>
@@ -28,7 +28,7 @@ namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers
         Task<AccrualJobRunPagedDto> GetRecentAsync(int count = 30);
 
         /// <summary>
-        /// L4-1 (4-9-6-2026): re-drive the comprehensive ensure-missing-ledgers
+        /// Re-drive the comprehensive ensure-missing-ledgers
         /// + daily-accrual recovery for one prior run's window, regardless of
         /// TriggerMethod. Always writes a fresh run row via RunDailyAccrualWithEnsureForAllAsync —
         /// never overwrites the prior run.

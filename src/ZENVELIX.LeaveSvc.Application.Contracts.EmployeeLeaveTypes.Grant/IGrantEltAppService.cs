@@ -35,7 +35,7 @@ namespace ZENVELIX.LeaveSvc.Application.Contracts.EmployeeLeaveTypes.Grant
         public const string APP_GRT_FREQUENCY_LIMIT_EXCEEDED = "APP_GRT_FREQUENCY_LIMIT_EXCEEDED";
         public const string APP_GRT_LIFETIME_ALREADY_CONSUMED = "APP_GRT_LIFETIME_ALREADY_CONSUMED";
 
-        // API catalog business codes (Configuration API catalog, RCFC-2026-30, v4 spec — Codes
+        // API catalog business codes (Configuration API catalog, v4 spec — Codes
         // column authoritative). ERR_ELM_GRT_404002 is deliberately NOT included — the catalog lists it but
         // the endpoint table never returns it.
         public const string API_ELM_GRT_400001 = "ERR_ELM_GRT_400001"; // ELT_GRT_TYPE_MISMATCH
@@ -59,7 +59,7 @@ namespace ZENVELIX.LeaveSvc.Application.Contracts.EmployeeLeaveTypes.Grant
 
     public interface IGrantEltAppService : IApplicationService
     {
-        // Phase C/D — CUSTOMIZE / RESET ACTIONS.
+        // CUSTOMIZE / RESET ACTIONS.
 
         /// <summary>
         /// Customize an existing EmployeeLeaveType's grant configuration (locked, audited).
@@ -86,7 +86,7 @@ namespace ZENVELIX.LeaveSvc.Application.Contracts.EmployeeLeaveTypes.Grant
         /// </summary>
         Task RemoveCustomizationAsync(Guid employeeLeaveTypeId);
 
-        // Phase E — ASSIGNMENT ENGINE (row-adding write paths; Autopilot/External class).
+        // ASSIGNMENT ENGINE (row-adding write paths; Autopilot/External class).
 
         /// <summary>
         /// Creates a live Grant ELT cloned from the CLT master. Payroll catches up afterwards via
@@ -100,12 +100,12 @@ namespace ZENVELIX.LeaveSvc.Application.Contracts.EmployeeLeaveTypes.Grant
         /// </summary>
         Task<BulkCreateGrantEltResponseDto> BulkCreateAsync(Guid companyId, BulkCreateGrantEltRequestDto input);
 
-        // Phase F — Query & Safety Layer (READ).
+        // Query & Safety Layer (READ).
 
         /// <summary>
         /// Composite envelope per spec — EntitlementConfig + either ReadinessVerification or
         /// RestrictionsDetail, selected by includeRestrictions. Service layer runs an unconditional
-        /// backfill before return (P-12). v4 spec: APP_GRT_NOT_YET_ELIGIBLE is already
+        /// backfill before return. v4 spec: APP_GRT_NOT_YET_ELIGIBLE is already
         /// surfaced inside this same single response whenever includeRestrictions=true (via
         /// ReadinessVerification's own CurrentStatus/CurrentCode/NextSummaryDate/NextActionDate
         /// fields — no dedicated code branch); the standalone POST /application-check endpoint
@@ -147,14 +147,14 @@ namespace ZENVELIX.LeaveSvc.Application.Contracts.EmployeeLeaveTypes.Grant
 
         /// <summary>
         /// Soft-deactivate (IsActive=false, spec endpoint 8's chosen semantic) — never DELETE.
-        /// Processes any due period BEFORE flipping the flag (Article 7 / Critical Rule C-3).
+        /// Processes any due period BEFORE flipping the flag.
         /// </summary>
         Task DeactivateAsync(Guid companyId, Guid employeeId, Guid eltId);
 
         /// <summary>
         /// Fetches the GrantEltConfig currently in force for one already-assigned employee ELT.
         /// Settles any due period first (TrySettleAllOverdueAsync) before returning, exactly like
-        /// every other read in this file — M-1, not deferrable. asOfDate defaults to DateTime.Today.
+        /// every other read in this file — not deferrable. asOfDate defaults to DateTime.Today.
         /// 
         /// `asOfDate` here is purely a BUSINESS date, NOT an audit
         /// timestamp — leave/policy periods are calendar dates.

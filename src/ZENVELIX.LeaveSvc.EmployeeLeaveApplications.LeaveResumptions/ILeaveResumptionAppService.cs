@@ -28,7 +28,7 @@ namespace ZENVELIX.LeaveSvc.EmployeeLeaveApplications.LeaveResumptions
             bool isCompleted,
             string langKey, LeaveResumptionRequest1Dto input);
 
-        // Read-only settlement-delta preview (P11-15) — see LeaveResumptionSettlementPreviewDto's
+        // Read-only settlement-delta preview — see LeaveResumptionSettlementPreviewDto's
         // own doc comment for exactly what's shown and how it's explained explicitly.
         Task<LeaveResumptionSettlementPreviewDto> GetSettlementPreviewAsync(
             Guid companyId,
@@ -38,12 +38,12 @@ namespace ZENVELIX.LeaveSvc.EmployeeLeaveApplications.LeaveResumptions
         Task UpdateResumption(Guid companyId, Guid resumptionId, LeaveResumptionUpdateDto resumptionDate);
         Task<bool> UpdateToDoSubmissionResumption(Guid companyId, LeaveResumptionDto leaveResumptionData, LeaveResumptionUpdateDto resumptionDate);
         
-        Task ProcessResumption( // Article 26 + Phase 11 / 11-4-26-2024-B item 2 — authoritative single process endpoint
+        Task ProcessResumption( // Authoritative single process endpoint
             Guid companyId,
             Guid resumptionId,
             LeaveResumptionProcessDto input);
 
-        // Article 26 + Phase 11 / 11-4-26-2024-B item 3: replaces the old deprecated full-reject/
+        // Replaces the old deprecated full-reject/
         // close-then-create high-level endpoint — rejects one resumption via the existing reject logic, then
         // creates the replacement application through the existing validated Leave AS application
         // engine instead of returning a bare creation seed. Never restart or perform a second direct write: the task AS

@@ -34,7 +34,7 @@ namespace ZENVELIX.LeaveSvc.EmployeeLeaveApplications
             Guid employeeLeaveTypeId,
             CreateEmployeeGrantLeaveApplicationDto input,
             ProcessingModeEnumDto processingMode);
-        // 16-4-26-2024 (B-30 plan, 2026-11-29): called only by the background
+        // Called only by the background
         // sweep `LeaveApplicationStrandedTaskCleanupStartupService` for an application still CurrentlyProcessing for ≥10 minutes;
         // the sweep also cross-checks AbpAuditLogs for a matching TaskCreation
         // audit log before calling this — see the startup service's doc comment for the exact
@@ -83,11 +83,11 @@ namespace ZENVELIX.LeaveSvc.EmployeeLeaveApplications
             Guid employeeLeaveApplicationId,
             bool cancel);
 
-        // P3-6 / P4-2: the only Leave AS write performed on a workflow send-back
+        // The only Leave AS write performed on a workflow send-back
         // — plain status-column update, no Leave AS TODO cascade.
         Task MarkSentBackFromWorkflowAsync(Guid companyId, Guid employeeLeaveApplicationId);
 
-        // P4-3: outcome write-back from the central workflow-task handler — marks CancelledAfterApproval / WithdrawnAfterApproval
+        // Outcome write-back from the central workflow-task handler — marks CancelledAfterApproval / WithdrawnAfterApproval
         // by status; refunds via the engine's Reversal path (whole-application reversal — explicitly NOT partial-date handling).
         Task CancelOrWithdrawFromWorkflowAsync(
             Guid companyId,

@@ -14,7 +14,7 @@ public class CreateRestrictionDto: IRestrictionDto    {
                                            // Sandwich rule between holiday or weekend
     public ExceedLeaveBalance? ExceedLeaveBalanceOption { get; set; }     // FixAmount when exceed LeaveBalance
     public LeaveDurationsAllowed? LeaveDurationsAllowed { get; set; }      // GivenDurations should be Half Only, Mid Year or Full / Should not Allow Half or Hourly
-    public AdvancePayRequestKSA? AnnualVacationRuleKSA { get; set; }        // #3
+    public AdvancePayRequestKSA? AnnualVacationRuleKSA { get; set; }
     public DurationsLimit? PastDateRule { get; set; }
     public GrantFutureDates? FutureDateRules { get; set; }                  //Allowed in advance
 

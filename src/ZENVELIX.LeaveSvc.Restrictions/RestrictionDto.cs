@@ -15,7 +15,7 @@ public class RestrictionDto
     public SandwichPolicy? Sandwich { get; set; }                        // Not Count Holiday as Leave 
     public ExceedLeaveBalance? ExceedLeaveBalanceOption { get; set; }     // FixAmount when exceed LeaveBalance
     public LeaveDurationsAllowed? LeaveDurationsAllowed { get; set; }      // GivenDurations should be Half Only, Mid Year or Full / Should not Allow Half or Hourly
-    public AdvancePayRequestKSA? AnnualVacationRuleKSA { get; set; }        // #3
+    public AdvancePayRequestKSA? AnnualVacationRuleKSA { get; set; }
 
     // Date Validations
     public DurationsLimit? PastDateRule { get; set; }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using ZENVELIX.Common.Enums.Leave;
 
 namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers;
 
@@ -52,7 +53,7 @@ public class AccrualActiveSlabInfoDto
     public DateTime SlabStartDate { get; set; }
     public DateTime SlabEndDate { get; set; }
     public string MonthlyAccrualQuantity { get; set; } = string.Empty;
-    public int AccrualFrequency { get; set; } = 4;
+    public int AccrualFrequency { get; set; } = (int)AccrualTypeEnum.Monthly;
     public int AccrualOnDay { get; set; }
     public int? AccrualAnchorMonth { get; set; }
     public string? MaximumBalance { get; set; }

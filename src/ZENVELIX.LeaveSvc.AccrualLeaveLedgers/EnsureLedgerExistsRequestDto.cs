@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using FluentValidation;
+using ZENVELIX.Common.Enums.Leave;
 
 namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers;
 
@@ -13,10 +14,10 @@ public class ActiveSlabInfoDto
     public DateTime SlabStartDate { get; set; }
     public DateTime SlabEndDate { get; set; }
     public decimal MonthlyAccrualQuantity { get; set; }
-    public int AccrualFrequency { get; set; } = 4;  // Default: Monthly
+    public int AccrualFrequency { get; set; } = (int)AccrualTypeEnum.Monthly;
     public int AccrualOnDay { get; set; }
     public int? AccrualAnchorMonth { get; set; }
-    public int ProrateAccrual { get; set; } = 3;    // Default: No Proration
+    public int ProrateAccrual { get; set; } = (int)ProrateAccrualEnum.NoProration;
     public decimal? MaximumBalance { get; set; }
     public bool IsResetAllowed { get; set; }
     public bool IsCarryForwardAllowed { get; set; }

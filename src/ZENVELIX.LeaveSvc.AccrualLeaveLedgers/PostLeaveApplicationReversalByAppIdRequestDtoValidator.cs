@@ -31,7 +31,7 @@ public class PostLeaveApplicationReversalByAppIdRequestDtoValidator : AbstractVa
             .WithMessage("ReversalTransactionType must be 121, 122, 123, 124, or 131.");
 
         RuleFor(x => x.ReversalEventDate)
-            .NotEqual(default(System.DateTime))
+            .NotEqual(default(DateTime))
             .WithMessage("ReversalEventDate is required.");
     }
 }

@@ -132,7 +132,7 @@ namespace ZENVELIX.LeaveSvc.Application.Contracts.EmployeeLeaveTypes.Grant
         /// only; rows with a null CurrentStatus are included, so a
         /// literal URL with no query string equals no-query-string exactly.
         /// </summary>
-        Task<System.Collections.Generic.List<GrantEltSummaryDto>> GetListByEmployeeAsync(
+        Task<List<GrantEltSummaryDto>> GetListByEmployeeAsync(
             Guid companyId, Guid employeeId, DateTime? asOfDate = null, bool includeInactive = false);
 
         /// <summary>

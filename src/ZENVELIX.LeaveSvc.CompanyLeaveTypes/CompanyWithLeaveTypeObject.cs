@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;
-using FVal = FluentValidation.ValidatorOptions;
 using ZENVELIX.Common.Enums.Leave;
 
 

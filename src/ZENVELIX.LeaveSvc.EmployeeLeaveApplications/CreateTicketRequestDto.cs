@@ -27,7 +27,7 @@ namespace ZENVELIX.LeaveSvc.EmployeeLeaveApplications
             RuleFor(x => x.DependentInformations).NotNull().WithMessage((value, context) => localizer["LeaveSvc:ERR_ELA_100012"])
                                                 .NotEmpty().WithMessage((value, context) => localizer["LeaveSvc:ERR_ELA_100012"])
                                                 .When(x => x.RequestFor != TravelApplicationRequestForEnum.OnlyEmployee);
-            RuleFor(x => x.EmployeeTicket).SetValidator(new CreateTravelTicketConfigDtoValidator(localizer)!);
+            RuleFor(x => x.EmployeeTicket).SetValidator(new CreateTravelTicketConfigDtoValidator(localizer));
             RuleForEach(x => x.DependentInformations).SetValidator(new CreateDependentTravelInfoDtoValidator(localizer)).When(x => x.DependentInformations != null);
 
         }

@@ -30,7 +30,7 @@ public interface IGrantLeaveLedgerAppService : IApplicationService
     /// <param name="ledgerId">Ledger ID</param>
     /// <param name="cycleId">Cycle ID</param>
     /// <returns>List of journal entry DTOs</returns>
-    Task<System.Collections.Generic.List<GrantJournalEntryDto>> GetJournalByCycleAsync(Guid ledgerId, 
+    Task<List<GrantJournalEntryDto>> GetJournalByCycleAsync(Guid ledgerId, 
         Guid cycleId);
 
     /// <summary>
@@ -40,7 +40,7 @@ public interface IGrantLeaveLedgerAppService : IApplicationService
     /// <param name="leaveTypeId">Leave type ID</param>
     /// <param name="applicationId">Leave application ID</param>
     /// <returns>List of journal entry DTOs</returns>
-    Task<System.Collections.Generic.List<GrantJournalEntryDto>> GetJournalByApplicationAsync(
+    Task<List<GrantJournalEntryDto>> GetJournalByApplicationAsync(
         Guid employeeId, Guid leaveTypeId, Guid applicationId);
 
     /// <summary>
@@ -66,42 +66,42 @@ public interface IGrantLeaveLedgerAppService : IApplicationService
     /// </summary>
     /// <param name="input">Request containing employee ID, leave type ID, and balance type</param>
     /// <returns>Grant leave ledger DTO</returns>
-    System.Threading.Tasks.Task<GrantLeaveLedgerDto> EnsureLedgerExistsAsync(EnsureLedgerExistsRequestDto input);
+    Task<GrantLeaveLedgerDto> EnsureLedgerExistsAsync(EnsureLedgerExistsRequestDto input);
 
     /// <summary>
     /// Ensure a cycle exists for the ledger, creating if necessary
     /// </summary>
     /// <param name="input">Request containing ledger ID and cycle ID</param>
     /// <returns>True if cycle exists or was created, false otherwise</returns>
-    System.Threading.Tasks.Task<bool> EnsureCycleExistsAsync(EnsureCycleExistsRequestDto input);
+    Task<bool> EnsureCycleExistsAsync(EnsureCycleExistsRequestDto input);
 
     /// <summary>
     /// Post a grant credit event to the ledger
     /// </summary>
     /// <param name="input">Grant credit request</param>
     /// <returns>Journal entry DTO</returns>
-    System.Threading.Tasks.Task<GrantJournalEntryDto> PostGrantCreditAsync(PostGrantCreditRequestDto input);
+    Task<GrantJournalEntryDto> PostGrantCreditAsync(PostGrantCreditRequestDto input);
 
     /// <summary>
     /// Post a lapse debit event to the ledger
     /// </summary>
     /// <param name="input">Lapse request</param>
     /// <returns>Journal entry DTO</returns>
-    System.Threading.Tasks.Task<GrantJournalEntryDto> PostLapseAsync(PostLapseRequestDto input);
+    Task<GrantJournalEntryDto> PostLapseAsync(PostLapseRequestDto input);
 
     /// <summary>
     /// Post application debit events to the ledger
     /// </summary>
     /// <param name="input">Application debit request</param>
     /// <returns>List of Journal entry DTOs</returns>
-    System.Threading.Tasks.Task<System.Collections.Generic.List<GrantJournalEntryDto>> PostApplicationDebitAsync(PostApplicationDebitRequestDto input);
+    Task<List<GrantJournalEntryDto>> PostApplicationDebitAsync(PostApplicationDebitRequestDto input);
 
     /// <summary>
     /// Post a reversal event to the ledger
     /// </summary>
     /// <param name="input">Reversal request</param>
     /// <returns>Task</returns>
-    System.Threading.Tasks.Task PostReversalAsync(PostReversalRequestDto input);
+    Task PostReversalAsync(PostReversalRequestDto input);
 
     /// <summary>
     /// Release application lock from the ledger
@@ -109,109 +109,109 @@ public interface IGrantLeaveLedgerAppService : IApplicationService
     /// <param name="ledgerId">Ledger ID</param>
     /// <param name="applicationId">Leave application ID to release lock from</param>
     /// <returns>Task</returns>
-    System.Threading.Tasks.Task ReleaseApplicationLockAsync(Guid ledgerId, Guid applicationId);
+    Task ReleaseApplicationLockAsync(Guid ledgerId, Guid applicationId);
 
     /// <summary>
     /// Post opening balance to the ledger
     /// </summary>
     /// <param name="input">Opening balance request</param>
     /// <returns>Journal entry DTO</returns>
-    System.Threading.Tasks.Task<GrantJournalEntryDto> PostOpeningBalanceAsync(PostOpeningBalanceRequestDto input);
+    Task<GrantJournalEntryDto> PostOpeningBalanceAsync(PostOpeningBalanceRequestDto input);
 
     /// <summary>
     /// Post the consumed part of an opening balance to the ledger
     /// </summary>
     /// <param name="input">Opening balance request</param>
     /// <returns>Journal entry DTO</returns>
-    System.Threading.Tasks.Task<GrantJournalEntryDto> PostConsumedOpeningBalanceAsync(PostOpeningBalanceRequestDto input);
+    Task<GrantJournalEntryDto> PostConsumedOpeningBalanceAsync(PostOpeningBalanceRequestDto input);
 
     /// <summary>
     /// Post an Adjustment credit entry
     /// </summary>
     /// <param name="input">Adjustment request</param>
     /// <returns>Journal entry DTO</returns>
-    System.Threading.Tasks.Task<GrantJournalEntryDto> PostAdjustmentCreditAsync(PostAdjustmentRequestDto input);
+    Task<GrantJournalEntryDto> PostAdjustmentCreditAsync(PostAdjustmentRequestDto input);
 
     /// <summary>
     /// Post an Adjustment debit entry
     /// </summary>
     /// <param name="input">Adjustment request</param>
     /// <returns>Journal entry DTO</returns>
-    System.Threading.Tasks.Task<GrantJournalEntryDto> PostAdjustmentDebitAsync(PostAdjustmentRequestDto input);
+    Task<GrantJournalEntryDto> PostAdjustmentDebitAsync(PostAdjustmentRequestDto input);
 
     /// <summary>
     /// Run grant-credit job for a specific run date and ledger
     /// </summary>
-    System.Threading.Tasks.Task<int> RunGrantCreditJobAsync(RunGrantCreditJobRequestDto input);
+    Task<int> RunGrantCreditJobAsync(RunGrantCreditJobRequestDto input);
 
     /// <summary>
     /// Run lapse job for a specific run date and ledger
     /// </summary>
-    System.Threading.Tasks.Task<int> RunLapseJobAsync(RunLapseJobRequestDto input);
+    Task<int> RunLapseJobAsync(RunLapseJobRequestDto input);
 
     /// <summary>
     /// Run daily grant-credit job for all eligible grant ledgers
     /// </summary>
-    System.Threading.Tasks.Task<int> RunDailyGrantCreditJobAsync(System.DateTime runDate);
+    Task<int> RunDailyGrantCreditJobAsync(DateTime runDate);
 
     /// <summary>
     /// Mark lifetime leave as availed for a ledger
     /// </summary>
     /// <param name="input">Request containing ledger ID to mark</param>
     /// <returns>Task</returns>
-    System.Threading.Tasks.Task MarkLifetimeLeaveAvailedAsync(MarkLifetimeLeaveAvailedRequestDto input);
+    Task MarkLifetimeLeaveAvailedAsync(MarkLifetimeLeaveAvailedRequestDto input);
 
     /// <summary>
     /// Update the application lock type for a specific leave application in the ledger.
     /// </summary>
     /// <param name="input">Lock type update request</param>
     /// <returns>Task</returns>
-    System.Threading.Tasks.Task UpdateApplicationLockTypeAsync(UpdateApplicationLockTypeRequestDto input);
+    Task UpdateApplicationLockTypeAsync(UpdateApplicationLockTypeRequestDto input);
 
     /// <summary>
     /// Post a reversal of a prior lapse transaction
     /// </summary>
     /// <param name="input">Lapse reversal request</param>
     /// <returns>Journal entry DTO</returns>
-    System.Threading.Tasks.Task<GrantJournalEntryDto> PostLapseReversalAsync(PostLapseReversalRequestDto input);
+    Task<GrantJournalEntryDto> PostLapseReversalAsync(PostLapseReversalRequestDto input);
 
     /// <summary>
     /// Seals a per-employment ledger at the employee's separation.
     /// </summary>
-    System.Threading.Tasks.Task<System.Collections.Generic.List<GrantJournalEntryDto>> SealPerEmploymentAtSeparationAsync(
+    Task<List<GrantJournalEntryDto>> SealPerEmploymentAtSeparationAsync(
         SealPerEmploymentAtSeparationRequestDto input);
 
     /// <summary>
     /// Posts the end of the leave policy for a ledger.
     /// </summary>
-    System.Threading.Tasks.Task<GrantJournalEntryDto> PostPolicyEndedAsync(
+    Task<GrantJournalEntryDto> PostPolicyEndedAsync(
         PostPolicyEndedRequestDto input);
 
-    System.Threading.Tasks.Task<GrantJournalEntryDto> PostPolicySuspendedAsync(
+    Task<GrantJournalEntryDto> PostPolicySuspendedAsync(
         PostPolicySuspendedRequestDto input);
 
     /// <summary>
     /// Posts a change of the employee's eligibility for a ledger.
     /// </summary>
-    System.Threading.Tasks.Task<GrantJournalEntryDto> PostEligibilityChangedAsync(
+    Task<GrantJournalEntryDto> PostEligibilityChangedAsync(
         PostEligibilityChangedRequestDto input);
 
     /// <summary>
     /// Handles a leave type being attached to an employee.
     /// </summary>
-    System.Threading.Tasks.Task PostLeaveTypeAttachedAsync(Guid employeeId, Guid leaveTypeId,
+    Task PostLeaveTypeAttachedAsync(Guid employeeId, Guid leaveTypeId,
         string correlationId);
 
     /// <summary>
     /// Handles a leave type being detached from an employee.
     /// </summary>
-    System.Threading.Tasks.Task PostLeaveTypeDetachedAsync(Guid employeeId, Guid leaveTypeId,
+    Task PostLeaveTypeDetachedAsync(Guid employeeId, Guid leaveTypeId,
         DateTime effectiveToDate, string correlationId);
 
     /// <summary>
     /// Checks the integrity of a ledger and returns a report.
     /// </summary>
-    System.Threading.Tasks.Task<GrantIntegrityReportDto> ValidateIntegrityAsync(Guid ledgerId);
+    Task<GrantIntegrityReportDto> ValidateIntegrityAsync(Guid ledgerId);
 
     #endregion
 }

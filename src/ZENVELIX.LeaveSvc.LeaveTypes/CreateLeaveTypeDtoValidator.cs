@@ -44,7 +44,7 @@ namespace ZENVELIX.LeaveSvc.LeaveTypes
                 .WithErrorCode("LeaveSvc:ERR_LT_00026")
                 .WithMessage("The leave name contains a reserved system keyword and cannot be used.")
                 .Must(dict => dict == null || !dict.Values.Any(v => v != null && v.Length > 128))
-                .WithMessage($"Leave type name cannot exceed {128} characters.");
+                .WithMessage("Leave type name cannot exceed 128 characters.");
 
             // LeaveIcon validation (optional icon name/component reference, max 128 chars)
             RuleFor(x => x.LeaveIcon)

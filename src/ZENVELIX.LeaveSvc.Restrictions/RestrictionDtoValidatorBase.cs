@@ -12,42 +12,42 @@ public abstract class RestrictionDtoValidatorBase<TDto> : AbstractValidator<TDto
 {
     protected void AddCommonRules()
     {
-        RuleFor(x => ((IRestrictionDto)x).CountDayAs)
+        RuleFor(x => x.CountDayAs)
             .IsInEnum().WithMessage("Invalid CountDayAs value.");
 
-        RuleFor(x => ((IRestrictionDto)x).Sandwich.WeekendRule)
+        RuleFor(x => x.Sandwich.WeekendRule)
             .NotNull()
             .When(x => x.Sandwich is not null && x.Sandwich.IsWeekendRuleApplied)
             .WithMessage("weekendRule is required when isWeekendRuleApplied is true.");
 
-        RuleFor(x => ((IRestrictionDto)x).Sandwich.HolidayRule)
+        RuleFor(x => x.Sandwich.HolidayRule)
             .NotNull()
             .When(x => x.Sandwich is not null && x.Sandwich.IsHolidayRuleApplied)
             .WithMessage("holidayRule is required when isHolidayRuleApplied is true.");
 
-        RuleFor(x => ((IRestrictionDto)x).Sandwich.WeekendRule!.CountedAfter)
+        RuleFor(x => x.Sandwich.WeekendRule!.CountedAfter)
             .GreaterThan(0)
             .When(x => x.Sandwich is not null && x.Sandwich.IsWeekendRuleApplied && x.Sandwich.WeekendRule is not null)
             .WithMessage("countedAfter must be greater than 0 when weekend sandwich rule is applied.");
 
-        RuleFor(x => ((IRestrictionDto)x).Sandwich.HolidayRule!.CountedAfter)
+        RuleFor(x => x.Sandwich.HolidayRule!.CountedAfter)
             .GreaterThan(0)
             .When(x => x.Sandwich is not null && x.Sandwich.IsHolidayRuleApplied && x.Sandwich.HolidayRule is not null)
             .WithMessage("countedAfter must be greater than 0 when holiday sandwich rule is applied.");
 
-        RuleFor(x => ((IRestrictionDto)x).ExceedLeaveBalanceOption.AllowedOption)
+        RuleFor(x => x.ExceedLeaveBalanceOption.AllowedOption)
             .IsInEnum()
             .When(x => x.ExceedLeaveBalanceOption is not null && x.ExceedLeaveBalanceOption.IsAllowed)
             .WithMessage("Invalid exceedLeaveBalanceOption value.");
 
-        RuleFor(x => ((IRestrictionDto)x).ExceedLeaveBalanceOption.CapValue)
+        RuleFor(x => x.ExceedLeaveBalanceOption.CapValue)
             .Must(v => v.HasValue && v.Value > 0)
             .When(x => x.ExceedLeaveBalanceOption is not null && x.ExceedLeaveBalanceOption.IsAllowed
                        && x.ExceedLeaveBalanceOption.CapType != null
                        && x.ExceedLeaveBalanceOption.CapType != ExceedCapType.NoCap)
             .WithMessage("capValue must be greater than 0 when a cap type is selected.");
 
-        RuleFor(x => ((IRestrictionDto)x).ExceedLeaveBalanceOption.CapUnit)
+        RuleFor(x => x.ExceedLeaveBalanceOption.CapUnit)
             .Must(u => u.HasValue && u.Value != ExceedCapUnit.None)
             .When(x => x.ExceedLeaveBalanceOption is not null && x.ExceedLeaveBalanceOption.IsAllowed
                        && x.ExceedLeaveBalanceOption.CapType == ExceedCapType.AccrualPeriod)

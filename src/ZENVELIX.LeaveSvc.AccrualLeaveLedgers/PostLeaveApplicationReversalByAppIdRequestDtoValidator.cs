@@ -6,7 +6,7 @@ namespace ZENVELIX.LeaveSvc.AccrualLeaveLedgers;
 
 public class PostLeaveApplicationReversalByAppIdRequestDtoValidator : AbstractValidator<PostLeaveApplicationReversalByAppIdRequestDto>
 {
-    private static readonly HashSet<AccrualLeaveLedgerTransactionType> _validReversalTTs = new()
+    private static readonly HashSet<AccrualLeaveLedgerTransactionType> _validReversalTransactionTypes = new()
     {
         AccrualLeaveLedgerTransactionType.CreditReversal,
         AccrualLeaveLedgerTransactionType.DebitReversal,
@@ -27,7 +27,7 @@ public class PostLeaveApplicationReversalByAppIdRequestDtoValidator : AbstractVa
             .NotEmpty().WithMessage("LeaveApplicationId is required.");
 
         RuleFor(x => x.ReversalTransactionType)
-            .Must(tt => _validReversalTTs.Contains(tt))
+            .Must(transactionType => _validReversalTransactionTypes.Contains(transactionType))
             .WithMessage("ReversalTransactionType must be 121, 122, 123, 124, or 131.");
 
         RuleFor(x => x.ReversalEventDate)

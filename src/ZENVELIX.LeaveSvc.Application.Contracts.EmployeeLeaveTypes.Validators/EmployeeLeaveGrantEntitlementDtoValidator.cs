@@ -40,8 +40,8 @@ namespace ZENVELIX.LeaveSvc.Application.Contracts.EmployeeLeaveTypes.Validators
             RuleFor(x => x)
                 .Custom((dto, ctx) =>
                 {
-                    var lim = dto.GrantFrequencyLimit;
-                    if (lim is not null && lim.Period == ZENVELIX.LeaveSvc.Leave.LimitAndPeriodEnum.PerEmploymentLifetime && dto.IsResetAllowed)
+                    var frequencyLimit = dto.GrantFrequencyLimit;
+                    if (frequencyLimit is not null && frequencyLimit.Period == ZENVELIX.LeaveSvc.Leave.LimitAndPeriodEnum.PerEmploymentLifetime && dto.IsResetAllowed)
                     {
                         ctx.AddFailure("IsResetAllowed", "IsResetAllowed must be false for PerEmploymentLifetime grants.");
                     }

@@ -17,16 +17,16 @@ public class GetEmployeeLeaveApplicationListDto : PagedAndSortedResultRequestDto
     public LeaveUnit? UnitOfLeave { get; set; }
     public LeaveApplicationApprovalStatusEnum? ApprovalStatus { get; set; }
     public ICollection<Guid> EmployeePlaceholderIds { get; set; }
-    DateValidityDto _Validity = new();
+    DateValidityDto _leavePeriod = new();
     public DateValidityDto LeavePeriod
     {
-        get => _Validity;
+        get => _leavePeriod;
         set
         {
-            _Validity.StartDate = value.StartDate;
+            _leavePeriod.StartDate = value.StartDate;
             if (value.EndDate is DateTime dateTime && dateTime == DateTime.MinValue)
             {
-                _Validity.EndDate = DateTime.MaxValue;
+                _leavePeriod.EndDate = DateTime.MaxValue;
             }
 
             else if (value.EndDate <= value.StartDate)
@@ -35,7 +35,7 @@ public class GetEmployeeLeaveApplicationListDto : PagedAndSortedResultRequestDto
             }
             else
             {
-                _Validity.EndDate = value.EndDate;
+                _leavePeriod.EndDate = value.EndDate;
             }
         }
     }

@@ -132,9 +132,11 @@ public class LeaveApplicationTests
         Assert.Equal(["LeaveSvc:00218"], Codes(Annual(x => x.AdvancePay = null!)));
         Assert.Equal(["LeaveSvc:ERR_ELA_100007"], Codes(Annual(x => x.AdvancePay.StartDate = Start.AddDays(1))));
         Assert.Equal(["LeaveSvc:ERR_ELA_100007"], Codes(Annual(x => x.AdvancePay.StartDate = new DateTime(Start.Year, Start.Month, 1).AddDays(-1))));
+        Assert.Equal(["LeaveSvc:ERR_ELA_100007"], Codes(Annual(x => x.AdvancePay.StartDate = Start.AddYears(-1))));
         Assert.Equal(["LeaveSvc:ERR_ELA_100008"], Codes(Annual(x => x.AdvancePay.EndDate = Start.AddDays(21))));
         Assert.Equal(["LeaveSvc:ERR_ELA_100008"], Codes(Annual(x => x.AdvancePay.EndDate = Start.AddDays(-1))));
         Assert.Contains("Dependent information is required when the visa request is not only for the employee.", Host.Messages(Annual(x => x.VisaRequest.DependentInformations = null!)));
+        Assert.Equal(["Dependent information is required when the visa request is not only for the employee."], Host.Messages(Annual(x => x.VisaRequest.DependentInformations = [])));
         Assert.Empty(Codes(Annual(x => { x.VisaRequest.RequestFor = TravelApplicationRequestForEnum.OnlyEmployee; x.VisaRequest.DependentInformations = null!; })));
     }
 

@@ -55,7 +55,8 @@ namespace ZENVELIX.LeaveSvc.EmployeeLeaveApplications
             {
                 RuleFor(x => x.AdvancePay.StartDate)
                     .Must((dto, startDate) => startDate.Date <= dto.LeavePeriod.StartDate.Date &&
-                                              startDate.Month == dto.LeavePeriod.StartDate.Month)
+                                              startDate.Month == dto.LeavePeriod.StartDate.Month &&
+                                              startDate.Year == dto.LeavePeriod.StartDate.Year)
                     .WithMessage(localizer["LeaveSvc:ERR_ELA_100007"])
                     .WithErrorCode("LeaveSvc:ERR_ELA_100007");
 

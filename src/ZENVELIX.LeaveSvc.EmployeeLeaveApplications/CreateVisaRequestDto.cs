@@ -20,7 +20,7 @@ public class CreateVisaRequestDtoValidator : AbstractValidator<CreateVisaRequest
 {
     public CreateVisaRequestDtoValidator(IStringLocalizer<LeaveSvcResource> localizer)
     {
-        RuleFor(x => x.DependentInformations).NotEmpty().NotNull()
+        RuleFor(x => x.DependentInformations).NotEmpty().WithMessage((value, context) => localizer["LeaveSvc:ERR_ELA_100009"]).NotNull()
             .When(x => x.RequestFor != TravelApplicationRequestForEnum.OnlyEmployee)
             .WithMessage((value, context) => localizer["LeaveSvc:ERR_ELA_100009"]);
     }

@@ -79,7 +79,7 @@ public class LeaveTypeDefaultData
             LeaveTypeName = NameDict(def),
             LeaveCode = def.ShortCode,
             LeaveColor = "#FFF",
-            LeaveIcon = "bi bi-plus-circle-dottedl",
+            LeaveIcon = "bi bi-plus-circle-dotted",
             Type = def.PayType,
             Description = DescriptionDict(def),
             UnitOfLeave = LeaveUnit.Day,
